@@ -16,7 +16,7 @@ namespace MG400
         {
             private IContainer components = null;
             private PictureBox picImage;
-            private Main _main;
+            private MainForm _main;
             private ImageButton btnClose;
             private ImageButton btnOk;
             private System.Windows.Forms.Label label1;
@@ -31,7 +31,7 @@ namespace MG400
             /// The given main form is hidden when OK is pressed; the parameterless constructor
             /// leaves it null.
             /// </summary>
-            public NotFunction(Main main)
+            public NotFunction(MainForm main)
             {
                 InitializeComponent();
                 _main = main;

@@ -13,7 +13,7 @@ namespace MG400
         private IContainer components = null;
         private ProgressBarEx progressBarEx1;
         private System.Windows.Forms.Timer timer;
-        private ProgressBarEx_New progressBarEx_New1;
+        private ProgressBarNew progressBarEx_New1;
 
         public ProgreessBarFormEx()
         {
@@ -78,7 +78,7 @@ namespace MG400
             this.components = new System.ComponentModel.Container();
             this.timer = new System.Windows.Forms.Timer(this.components);
             this.progressBarEx1 = new Common.ProgressBarEx();
-            this.progressBarEx_New1 = new Common.ProgressBarEx_New();
+            this.progressBarEx_New1 = new Common.ProgressBarNew();
             this.SuspendLayout();
             // 
             // timer

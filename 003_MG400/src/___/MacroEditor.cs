@@ -2536,7 +2536,7 @@ namespace MG400.小界面
             if (this.listMacroName.SelectedItem != null)
             {
                 string macroTitle = (this.listMacroName.SelectedItem as ListBoxItem).Title;
-                if (new DeleteMSG(DeviceInfo.liCurrentLan[155]
+                if (new Msgtitle(DeviceInfo.liCurrentLan[155]
                     + "‘" + macroTitle + "’", DeviceInfo.liCurrentLan[155]) { TopMost = true }.ShowDialog() == DialogResult.OK)
                 {
                     //清除名称列表

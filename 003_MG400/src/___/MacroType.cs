@@ -101,13 +101,13 @@ namespace MG400.小界面
                 btnCanel.Text = MainForm.CurrentLanList[77];  //取消
 
                 //使用系统字体
-                qq1.Font=new Font(Common.DeviceInfo._fontname, DeviceInfo._FontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-                qq2.Font = new Font(Common.DeviceInfo._fontname, DeviceInfo._FontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-                qq3.Font = new Font(Common.DeviceInfo._fontname, DeviceInfo._FontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-                qq4.Font = new Font(Common.DeviceInfo._fontname, DeviceInfo._FontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-                labMSG.Font = new Font(Common.DeviceInfo._fontname, DeviceInfo._FontSize, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                btnOk.Font = new Font(Common.DeviceInfo._fontname, DeviceInfo._FontSize, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                btnCanel.Font = new Font(Common.DeviceInfo._fontname, DeviceInfo._FontSize, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                qq1.Font=new Font(DeviceInfo._fontname, DeviceInfo._FontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                qq2.Font = new Font(DeviceInfo._fontname, DeviceInfo._FontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                qq3.Font = new Font(DeviceInfo._fontname, DeviceInfo._FontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                qq4.Font = new Font(DeviceInfo._fontname, DeviceInfo._FontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                labMSG.Font = new Font(DeviceInfo._fontname, DeviceInfo._FontSize, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                btnOk.Font = new Font(DeviceInfo._fontname, DeviceInfo._FontSize, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                btnCanel.Font = new Font(DeviceInfo._fontname, DeviceInfo._FontSize, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
             }
             catch (Exception)
             {
