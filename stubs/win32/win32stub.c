@@ -77,10 +77,19 @@ static int boot_entered, boot_bytes;
 static long boot_next = -1;
 static intptr_t windows[8];
 static FILE *logfile;
+static char logpath[4096];
 
+/* The log follows MG400_STUB_LOG as it is now, so a program may name it after starting. */
 static void logline(const char *fmt, ...)
 {
-    if (!logfile) return;
+    const char *path = getenv("MG400_STUB_LOG");
+    if (!path || !*path) return;
+    if (!logfile || strcmp(path, logpath)) {
+        if (logfile) fclose(logfile);
+        snprintf(logpath, sizeof logpath, "%s", path);
+        logfile = fopen(logpath, "a");
+        if (!logfile) return;
+    }
     va_list ap;
     va_start(ap, fmt);
     vfprintf(logfile, fmt, ap);
@@ -101,8 +110,6 @@ __attribute__((constructor)) static void init(void)
     const char *device = getenv("MG400_STUB_DEVICE");
     if (device && !strcmp(device, "none")) plugged = NONE;
     if (device && !strcmp(device, "bootloader")) plugged = BOOTLOADER;
-    const char *path = getenv("MG400_STUB_LOG");
-    if (path && *path) logfile = fopen(path, "a");
 }
 
 static void set_error(int e) { last_error = e; errno = e; }
