@@ -29,6 +29,8 @@
 #include <stdlib.h>
 #include <string.h>
 #include <time.h>
+#include <sys/mman.h>
+#include <poll.h>
 #include <X11/Xlib.h>
 #include <X11/XKBlib.h>
 #include <X11/Xutil.h>
@@ -320,18 +322,42 @@ static void on_record(XPointer closure, XRecordInterceptData *r)
     XRecordFreeData(r);
 }
 
+/* Runs while a hook is installed: the program's process can only end once no thread of its
+ * own sits in a hook. */
 static void *record_main(void *arg)
 {
     Display *data = XOpenDisplay(NULL), *control = XOpenDisplay(NULL);
     record_keys = XOpenDisplay(NULL);
-    if (!data || !control || !record_keys) return NULL;
-    XRecordRange *range = XRecordAllocRange();
-    range->device_events.first = KeyPress;
-    range->device_events.last = ButtonRelease;
-    XRecordClientSpec clients = XRecordAllClients;
-    XRecordContext context = XRecordCreateContext(control, 0, &clients, 1, &range, 1);
-    XSync(control, False);
-    XRecordEnableContext(data, context, on_record, NULL);
+    XRecordContext context = 0;
+    if (data && control && record_keys) {
+        XRecordRange *range = XRecordAllocRange();
+        range->device_events.first = KeyPress;
+        range->device_events.last = ButtonRelease;
+        XRecordClientSpec clients = XRecordAllClients;
+        context = XRecordCreateContext(control, 0, &clients, 1, &range, 1);
+        XFree(range);
+        XSync(control, False);
+        XRecordEnableContextAsync(data, context, on_record, NULL);
+    }
+    for (;;) {
+        int any = 0;
+        pthread_mutex_lock(&lock);
+        for (int i = 0; i < 8; i++) any |= hooks[i].proc != NULL;
+        if (!any || !context) recording = 0;
+        pthread_mutex_unlock(&lock);
+        if (!any || !context) break;
+        struct pollfd p = {ConnectionNumber(data), POLLIN, 0};
+        poll(&p, 1, 50);
+        XRecordProcessReplies(data);
+    }
+    if (context) {
+        XRecordDisableContext(control, context);
+        XRecordFreeContext(control, context);
+        XSync(control, False);
+    }
+    if (data) XCloseDisplay(data);
+    if (control) XCloseDisplay(control);
+    if (record_keys) XCloseDisplay(record_keys);
     return NULL;
 }
 
@@ -345,7 +371,7 @@ EXPORT intptr_t SetWindowsHookEx(int id, hookproc proc, intptr_t module, int thr
     int start = result && !recording;
     if (start) recording = 1;
     pthread_mutex_unlock(&lock);
-    if (start) pthread_create(&record_thread, NULL, record_main, NULL);
+    if (start && !pthread_create(&record_thread, NULL, record_main, NULL)) pthread_detach(record_thread);
     return result;
 }
 ALIAS(SetWindowsHookExA, SetWindowsHookEx)
@@ -377,14 +403,16 @@ ALIAS(RegisterDeviceNotificationA, RegisterDeviceNotification)
 ALIAS(RegisterDeviceNotificationW, RegisterDeviceNotification)
 
 /* Posts WM_DEVICECHANGE for each interface with a DEV_BROADCAST_DEVICEINTERFACE naming it in
- * UTF-16, as Windows does. The structure stays allocated: the window reads it later. */
+ * UTF-16, as Windows does. The structure stays allocated: the window reads it later. It lies in
+ * the low 2 GB, as an X11 ClientMessage carries only 32 bits of each value. */
 static void notify(int device, int event)
 {
     const char **paths;
     int n = device_paths(device, &paths);
     for (int p = 0; p < n; p++) {
         size_t len = strlen(paths[p]) + 1, size = 28 + 2 * len;
-        unsigned char *b = calloc(1, size);
+        unsigned char *b = mmap(NULL, size, PROT_READ | PROT_WRITE, MAP_PRIVATE | MAP_ANONYMOUS | MAP_32BIT, -1, 0);
+        if (b == MAP_FAILED) continue;
         *(int *)b = (int)size;
         *(int *)(b + 4) = 5;
         memcpy(b + 12, HID_GUID, 16);
