@@ -37,9 +37,17 @@ namespace MG400.Tests
             return until();
         }
 
+        private static MethodInfo Method(object target, string method)
+        {
+            MethodInfo m = null;
+            for (Type type = target.GetType(); m == null && type != null; type = type.BaseType)
+                m = type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+            return m;
+        }
+
         public static object Call(object target, string method, params object[] args)
         {
-            MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            MethodInfo m = Method(target, method);
             try { return m.Invoke(target, args); }
             catch (TargetInvocationException e) { throw e.InnerException; }
         }
@@ -57,7 +65,7 @@ namespace MG400.Tests
         /// </summary>
         public static void Click(object form, string handler)
         {
-            MethodInfo m = form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            MethodInfo m = Method(form, handler);
             object e = m.GetParameters()[1].ParameterType == typeof(MouseEventArgs) ? new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) : (object)EventArgs.Empty;
             try { m.Invoke(form, new object[] { form, e }); }
             catch (TargetInvocationException ex) { throw ex.InnerException; }

@@ -1,0 +1,184 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Common;
+using ElreNor;
+using MG400.小界面;
+using Xunit;
+
+namespace MG400.Tests
+{
+    public class FormTests
+    {
+        private static string Message(Msgtitle dialog)
+        {
+            return Ui.Get<Label>(dialog, "msgtxt").Text;
+        }
+
+        [Fact]
+        public void LightColorShowsTheMouseStateAndApplySendsTheCommand()
+        {
+            using (MainForm main = Ui.Start())
+            {
+                Assert.True(Ui.Pump(() => DeviceInfo._HID.myLight.Count == 3));
+                LightColor light = new LightColor(main);
+                light.Show();
+                Ui.Get<MyComboBox>(light, "mycomlight").SelectedIndex = 0;
+                Ui.Get<MyComboBox>(light, "mycommode").SelectedIndex = 2;
+                Ui.Get<MyComboBox>(light, "mycomwheel").SelectedIndex = 1;
+                Ui.Get<MyComboBox>(light, "mycomled").SelectedIndex = 3;
+                string shown = null;
+                Ui.Answer<MessageBoxEx>(d => { shown = Message(d); Ui.Click(d, "btnOK_Click"); });
+                Ui.Click(light, "btnSt_MouseUp");
+                light.Close();
+                Assert.Equal("The setting was sent to the mouse.", shown);
+                Assert.Contains("write mouse 04 cd 08 02 00 01 01 00 ", Ui.LogLines());
+                Assert.Contains("state light mode=2 off=0 wheel=1 speed=1", Ui.LogLines());
+                // The mouse's 0x03 report replaces the values Apply stored.
+                Assert.True(Ui.Pump(() => DeviceInfo._HID.myLight[0] is byte));
+                Assert.Equal(new object[] { (byte)2, (byte)1, (byte)1 }, DeviceInfo._HID.myLight.ToArray());
+
+                LightColor again = new LightColor(main);
+                again.Show();
+                Assert.Equal(2, Ui.Get<MyComboBox>(again, "mycommode").SelectedIndex);
+                Assert.Equal(1, Ui.Get<MyComboBox>(again, "mycomwheel").SelectedIndex);
+                Assert.Equal(3, Ui.Get<MyComboBox>(again, "mycomled").SelectedIndex);
+
+                // Lights off sends mode 8 with the off flag, and the dialog then shows them off.
+                Ui.Get<MyComboBox>(again, "mycomlight").SelectedIndex = 1;
+                Ui.Answer<MessageBoxEx>(d => Ui.Click(d, "btnOK_Click"));
+                Ui.Click(again, "btnSt_MouseUp");
+                again.Close();
+                Assert.Contains("state light mode=8 off=1 wheel=1 speed=3", Ui.LogLines());
+                Assert.True(Ui.Pump(() => DeviceInfo._HID.myLight[0] is byte && (byte)DeviceInfo._HID.myLight[0] == 8));
+                LightColor off = new LightColor(main);
+                off.Show();
+                Assert.Equal(1, Ui.Get<MyComboBox>(off, "mycomlight").SelectedIndex);
+                Assert.False(Ui.Get<MyComboBox>(off, "mycommode").Enabled);
+                off.Close();
+            }
+        }
+
+        [Fact]
+        public void ApplyWithoutAMouseSaysTheSettingWasNotSent()
+        {
+            using (MainForm main = Ui.Start(0))
+            {
+                LightColor light = new LightColor(main);
+                light.Show();
+                string shown = null;
+                Ui.Answer<MessageBoxEx>(d => { shown = Message(d); Ui.Click(d, "btnOK_Click"); });
+                Ui.Click(light, "btnSt_MouseUp");
+                light.Close();
+                Assert.Equal("The setting could not be sent to the mouse.", shown);
+            }
+        }
+
+        [Fact]
+        public void MacroTypeReturnsTheChosenModeAndCount()
+        {
+            using (MacroType type = new MacroType("2,10"))
+            {
+                type.Show();
+                Assert.True(Ui.Get<QQRadioButton>(type, "qq3").Checked);
+                Assert.Equal("10", Ui.Get<TextBox>(type, "textBox1").Text);
+                Ui.Get<QQRadioButton>(type, "qq4").Checked = true;
+                Ui.Get<TextBox>(type, "textBox1").Text = "25";
+                Ui.Click(type, "btnOk_MouseUp");
+                Assert.Equal(DialogResult.OK, type.DialogResult);
+                Assert.Equal(3, type.Type);
+                Assert.Equal(25, type.Time);
+            }
+            using (MacroType type = new MacroType("0,1"))
+            {
+                type.Show();
+                Ui.Get<TextBox>(type, "textBox1").Text = "";
+                Ui.Click(type, "btnOk_MouseUp");
+                Assert.Equal(0, type.Type);
+                Assert.Equal(1, type.Time);
+            }
+        }
+
+        [Fact]
+        public void MacroTypeArrowsKeepTheCountBetweenOneAnd65500()
+        {
+            using (MacroType type = new MacroType("0,1"))
+            {
+                type.Show();
+                ImageButton up = Ui.Get<ImageButton>(type, "imageButton6");
+                ImageButton down = Ui.Get<ImageButton>(type, "imageButton11");
+                Ui.Call(type, "imageButton11_MouseDown", down, null);
+                Assert.Equal("1", Ui.Get<Label>(type, "txtTime").Text);
+                Ui.Call(type, "imageButton11_MouseDown", up, null);
+                Assert.Equal("2", Ui.Get<Label>(type, "txtTime").Text);
+                Ui.Get<TextBox>(type, "textBox1").Text = "65500";
+                Ui.Call(type, "imageButton11_MouseDown", up, null);
+                Assert.Equal("65500", Ui.Get<Label>(type, "txtTime").Text);
+            }
+        }
+
+        [Fact]
+        public void UpdateTipsDontRemindBoxIsKeptInTheConfigAndCancelLeavesOpenfwFalse()
+        {
+            using (MainForm main = Ui.Start())
+            {
+                UpdateTipsFrom tips = new UpdateTipsFrom("update?", "Mouse update", true);
+                tips.Show();
+                QQCheckBox box = Ui.Get<QQCheckBox>(tips, "qqCheckBoxtips");
+                Assert.False(box.Checked);
+                Assert.Equal("Don't remind me again", box.Text);
+                box.Checked = true;
+                Assert.True(MyXML.IsUpdateTip(MainForm.m_sCurConfigFile));
+                DeviceInfo._HID.openfw = true;
+                Ui.Click(tips, "btnCancel_MouseUp");
+                Assert.False(DeviceInfo._HID.openfw);
+                Assert.Equal(DialogResult.Cancel, tips.DialogResult);
+
+                UpdateTipsFrom again = new UpdateTipsFrom("update?", "Mouse update", true);
+                again.Show();
+                Assert.True(Ui.Get<QQCheckBox>(again, "qqCheckBoxtips").Checked);
+                again.Close();
+            }
+        }
+
+        [Fact]
+        public void MsgtitleReturnsOkOrCancel()
+        {
+            using (MainForm main = Ui.Start())
+            {
+                Ui.Answer<Msgtitle>(d => Ui.Click(d, "btnOK_Click"));
+                Assert.Equal(DialogResult.OK, new Msgtitle("Sure?", "Notice").ShowDialog());
+                Ui.Answer<Msgtitle>(d => Ui.Click(d, "btnCancel_Click"));
+                Assert.Equal(DialogResult.Cancel, new Msgtitle("Sure?", "Notice").ShowDialog());
+            }
+        }
+
+        [Fact]
+        public void NotFunctionOpensWhenNoMouseIsPluggedIn()
+        {
+            using (MainForm main = Ui.Start(0))
+            {
+                NotFunction notice = Application.OpenForms.OfType<NotFunction>().LastOrDefault();
+                Assert.NotNull(notice);
+                Assert.True(notice.Visible);
+                Assert.Equal("No mouse is connected!", Ui.Get<Label>(notice, "label1").Text);
+                Ui.Click(notice, "btnOk_MouseUp");
+                Assert.False(notice.Visible);
+                Assert.False(main.Visible);
+                notice.Close();
+            }
+            Ui.MG400Stub_Plug(1);
+        }
+
+        [Fact]
+        public void ProgressBarFormFillsAndClosesAtItsMaximum()
+        {
+            ProgreessBarFormEx form = new ProgreessBarFormEx();
+            ProgressBarNew bar = Ui.Get<ProgressBarNew>(form, "progressBarEx_New1");
+            form.Show();
+            form.StartTime(5);
+            Assert.True(Ui.Pump(() => form.IsDisposed || !form.Visible, 3000));
+            Assert.Equal(5, bar.Value);
+        }
+    }
+}
