@@ -74,12 +74,12 @@ namespace MG400.Tests
         /// <summary>
         /// When a dialog of type T opens (modal or not), hands it to answer once it has loaded.
         /// </summary>
-        public static System.Windows.Forms.Timer Answer<T>(Action<T> answer) where T : Form
+        public static System.Windows.Forms.Timer Answer<T>(Action<T> answer, Func<T, bool> which = null) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                T dialog = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
+                T dialog = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible && (which == null || which(f)));
                 if (dialog == null) return;
                 timer.Stop();
                 answer(dialog);
@@ -115,6 +115,14 @@ namespace MG400.Tests
             main.Show();
             Pump(() => false, 300);
             return main;
+        }
+
+        /// <summary>
+        /// Real X input, as a user gives it (xdotool), without waiting for it.
+        /// </summary>
+        public static void Xdo(string args)
+        {
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", args) { UseShellExecute = false });
         }
 
         public static string[] LogLines()

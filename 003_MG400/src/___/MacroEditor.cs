@@ -1555,6 +1555,8 @@ namespace MG400.小界面
                     else
                     {
                         Title title = new Title(MainForm.CurrentLanList[153]);
+                        title.TopMost = true;
+                        title.ShowDialog();
                     }
 
 
@@ -2292,7 +2294,7 @@ namespace MG400.小界面
 
         /// <summary>
         /// Swaps the selected entry with the one below in both lists, keeping cmdList and the rows
-        /// paired.
+        /// paired, then CmdNo renumbers them.
         /// </summary>
         private void btnDown_MouseUp(object sender, MouseEventArgs e)
         {
@@ -2312,6 +2314,7 @@ namespace MG400.小界面
                         this.listBoxExx1.Items[index] = lbi;
                         this.listBoxExx1.SelectedIndex = index + 1;
                         this.listBoxExx1.Invalidate();
+                        CmdNo();
                     }
                 }
 
@@ -2548,6 +2551,7 @@ namespace MG400.小界面
                     MyXML.DeleteMacroList(MainForm.m_sCurConfigFile, macroTitle);
                     _mainform.MacroUpdate(macroTitle);//初始化整个按键
                     this.listBoxExx1.Items.Clear();
+                    cmdList.Clear();
                     _mainform.InitMacro(MainForm.m_sCurConfigFile);
 
                     this.listMacroName.SelectedIndex = this.listMacroName.Items.Count - 1;
