@@ -16,7 +16,7 @@
  *
  * Windows: device arrival and removal post WM_DEVICECHANGE to the windows registered with
  * RegisterDeviceNotification; PostMessage reaches a Mono window through an X11 ClientMessage of
- * the atom _SWF_PostMessageAtom; FindWindow finds a top-level window by its title; the
+ * the atom _SWF_PostMessageAtom; FindWindow finds a form by its title; the
  * low-level keyboard and mouse hooks get real X input through the RECORD extension; keybd_event
  * types through XTest; ReleaseCapture and SendMessage do nothing.
  */
@@ -201,14 +201,19 @@ static Window find_title(Display *d, Window w, const char *title, int depth)
     return found;
 }
 
+/* Mono gives a form two X windows: the titled frame and, inside it, the client window whose id
+ * is the form's Handle and receives its messages. That inner one is returned. */
 EXPORT intptr_t FindWindow(const char *cls, const char *title)
 {
-    intptr_t found = 0;
+    Window found = 0, root, parent, *children = NULL;
+    unsigned int n = 0;
     pthread_mutex_lock(&xlock);
     Display *d = x();
-    if (d && title) found = (intptr_t)find_title(d, DefaultRootWindow(d), title, 0);
+    if (d && title) found = find_title(d, DefaultRootWindow(d), title, 0);
+    if (found && XQueryTree(d, found, &root, &parent, &children, &n) && n > 0) found = children[0];
+    if (children) XFree(children);
     pthread_mutex_unlock(&xlock);
-    return found;
+    return (intptr_t)found;
 }
 ALIAS(FindWindowA, FindWindow)
 ALIAS(FindWindowW, FindWindow)
