@@ -107,11 +107,12 @@ namespace MG400
         }
 
         /// <summary>
-        /// The data records of an Intel HEX file, at their full addresses; null when a line is not
-        /// a record or its checksum is wrong.
+        /// The data records of an Intel HEX file, at their full addresses; null when there is no
+        /// such file, a line is not a record or its checksum is wrong.
         /// </summary>
         public static List<KeyValuePair<uint, byte[]>> ParseDld(string filePath)
         {
+            if (!File.Exists(filePath)) return null;
             List<KeyValuePair<uint, byte[]>> records = new List<KeyValuePair<uint, byte[]>>();
             uint baseAddress = 0;
             foreach (string rawLine in File.ReadAllLines(filePath))

@@ -146,8 +146,18 @@ static int report_length(struct handle *f) { return f->device == BOOTLOADER ? RE
 
 /* ---- X11: posting messages, finding windows, hooks and key injection ---- */
 
-static Display *display;
+static Display *display, *record_keys;
 static pthread_mutex_t xlock = PTHREAD_MUTEX_INITIALIZER;
+
+static XErrorHandler program_handler;
+
+/* A window can go away between the stand-in's look and its message: the X error that follows
+ * is the stand-in's own and is dropped; errors of the program's own connection go to its handler. */
+static int on_x_error(Display *d, XErrorEvent *e)
+{
+    if (d == display || d == record_keys) return 0;
+    return program_handler ? program_handler(d, e) : 0;
+}
 
 static Display *x(void)
 {
@@ -155,7 +165,24 @@ static Display *x(void)
         XInitThreads();
         display = XOpenDisplay(NULL);
     }
+    XErrorHandler current = XSetErrorHandler(on_x_error);
+    if (current != on_x_error) program_handler = current;
     return display;
+}
+
+/* Whether the window is a top-level window or a form's own window inside one. Asking the server
+ * about a window that is gone would raise an X error in the program. */
+static int window_exists(Display *d, Window parent, Window w, int depth)
+{
+    Window root, up, *children = NULL;
+    unsigned int n = 0;
+    int found = 0;
+    if (XQueryTree(d, parent, &root, &up, &children, &n)) {
+        for (unsigned int i = 0; i < n && !found; i++)
+            found = children[i] == w || (depth < 1 && window_exists(d, children[i], w, depth + 1));
+        if (children) XFree(children);
+    }
+    return found;
 }
 
 EXPORT BOOL PostMessage(intptr_t hwnd, int msg, intptr_t wparam, intptr_t lparam)
@@ -163,7 +190,8 @@ EXPORT BOOL PostMessage(intptr_t hwnd, int msg, intptr_t wparam, intptr_t lparam
     if (!hwnd) return 0;
     pthread_mutex_lock(&xlock);
     Display *d = x();
-    if (d) {
+    int sent = d && window_exists(d, DefaultRootWindow(d), (Window)hwnd, 0);
+    if (sent) {
         XEvent ev;
         memset(&ev, 0, sizeof ev);
         ev.xclient.type = ClientMessage;
@@ -179,7 +207,7 @@ EXPORT BOOL PostMessage(intptr_t hwnd, int msg, intptr_t wparam, intptr_t lparam
         XFlush(d);
     }
     pthread_mutex_unlock(&xlock);
-    return d != NULL;
+    return sent;
 }
 ALIAS(PostMessageA, PostMessage)
 ALIAS(PostMessageW, PostMessage)
@@ -300,8 +328,6 @@ static void call_hooks(int id, int wparam, void *data)
     }
 }
 
-static Display *record_keys;
-
 static void on_record(XPointer closure, XRecordInterceptData *r)
 {
     if (r->category == XRecordFromServer && r->data) {
@@ -395,14 +421,16 @@ EXPORT int CallNextHookEx(intptr_t h, int code, int wparam, void *lparam) { retu
 
 /* ---- device change notifications ---- */
 
+/* The eight windows registered last are told of device changes. */
 EXPORT intptr_t RegisterDeviceNotification(intptr_t hwnd, void *filter, int flags)
 {
+    static int next;
     pthread_mutex_lock(&lock);
     int i = 0;
-    while (i < 8 && windows[i] && windows[i] != hwnd) i++;
-    if (i < 8) windows[i] = hwnd;
+    while (i < 8 && windows[i] != hwnd) i++;
+    if (i == 8) windows[i = next++ % 8] = hwnd;
     pthread_mutex_unlock(&lock);
-    return i < 8 ? 0x200000 + i : 0;
+    return 0x200000 + i;
 }
 ALIAS(RegisterDeviceNotificationA, RegisterDeviceNotification)
 ALIAS(RegisterDeviceNotificationW, RegisterDeviceNotification)

@@ -70,6 +70,7 @@ namespace MG400.Tests
                 Ui.Answer<MessageBoxEx>(d => { shown = Message(d); Ui.Click(d, "btnOK_Click"); });
                 Ui.Click(light, "btnSt_MouseUp");
                 light.Close();
+                Application.OpenForms.OfType<NotFunction>().Last().Close();
                 Assert.Equal("The setting could not be sent to the mouse.", shown);
             }
         }

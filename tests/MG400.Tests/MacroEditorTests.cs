@@ -274,7 +274,7 @@ namespace MG400.Tests
                 Ui.Click(editor, "btnConfig_MouseUp");
                 Thread.Sleep(300);
                 FileIO.keybd_event(0x41, 0, 0, 0);
-                Thread.Sleep(400);
+                Ui.Pump(() => false, 400);
                 FileIO.keybd_event(0x41, 0, FileIO.KEYEVENTF_KEYUP, 0);
                 Assert.True(Ui.Pump(() => editor.cmdList.Count == 2));
                 Ui.Click(editor, "label5_MouseUp");

@@ -109,6 +109,7 @@ namespace MG400.Tests
             NewConfig();
             DeviceInfo._HID.openfw = false;
             DeviceInfo._HID.endthread = true;
+            if (DeviceInfo._HID.myThread != null) DeviceInfo._HID.myThread.Join();
             DeviceInfo._HID.myDeviceDetected = false;
             MG400Stub_Plug(device);
             MainForm main = new MainForm();

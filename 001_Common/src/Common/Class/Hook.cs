@@ -48,10 +48,20 @@ namespace Common.Class
         private IntPtr hMouseHook = IntPtr.Zero;
         private MouseHookProc mouseProc;
 
+        /// <summary>
+        /// Windows calls a low-level hook on the thread that installed it, which pumps messages:
+        /// the events are raised there whatever thread the call comes in on.
+        /// </summary>
         public void Start()
         {
             if (hMouseHook != IntPtr.Zero) return;
-            mouseProc = MouseHookProcedure;
+            WindowsFormsSynchronizationContext hookThread = new WindowsFormsSynchronizationContext();
+            mouseProc = (nCode, wParam, lParam) =>
+            {
+                int result = 0;
+                hookThread.Send(state => result = MouseHookProcedure(nCode, wParam, lParam), null);
+                return result;
+            };
             hMouseHook = SetWindowsHookEx(WH_MOUSE_LL, mouseProc, GetModuleHandle(null), 0);
         }
 

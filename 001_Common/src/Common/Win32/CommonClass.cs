@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
 
 namespace Common
 {
@@ -58,10 +59,20 @@ namespace Common
         // Held so the delegate handed to Windows is not collected while the hook is installed.
         private HookProc keyboardProc;
 
+        /// <summary>
+        /// Windows calls a low-level hook on the thread that installed it, which pumps messages:
+        /// the procedure runs there whatever thread the call comes in on.
+        /// </summary>
         public void InsertHook(HookProc proc)
         {
             if (hKeyboardHook != IntPtr.Zero) return;
-            keyboardProc = proc;
+            WindowsFormsSynchronizationContext hookThread = new WindowsFormsSynchronizationContext();
+            keyboardProc = (nCode, wParam, lParam) =>
+            {
+                int result = 0;
+                hookThread.Send(state => result = proc(nCode, wParam, lParam), null);
+                return result;
+            };
             hKeyboardHook = SetWindowsHookEx(WH_KEYBOARD_LL, keyboardProc, GetModuleHandle(null), 0);
         }
 
