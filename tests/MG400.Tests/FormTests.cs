@@ -127,7 +127,7 @@ namespace MG400.Tests
                 tips.Show();
                 QQCheckBox box = Ui.Get<QQCheckBox>(tips, "qqCheckBoxtips");
                 Assert.False(box.Checked);
-                Assert.Equal("Don't remind me again", box.Text);
+                Assert.Equal("Don't remind", box.Text);
                 box.Checked = true;
                 Assert.True(MyXML.IsUpdateTip(MainForm.m_sCurConfigFile));
                 DeviceInfo._HID.openfw = true;

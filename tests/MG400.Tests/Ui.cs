@@ -20,6 +20,12 @@ namespace MG400.Tests
     {
         public static readonly string Log = Path.Combine(Path.GetTempPath(), "mg400-stub-" + Guid.NewGuid().ToString("N") + ".log");
 
+        static Ui()
+        {
+            // The user's folder of a run of its own, where the program copies its language files.
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "mg400-home-" + Guid.NewGuid().ToString("N")));
+        }
+
         [DllImport("user32.dll")]
         public static extern void MG400Stub_Plug(int device);
 

@@ -11,8 +11,6 @@ namespace Common.Class
     /// </summary>
     public class Hook
     {
-        private delegate int MouseHookProc(int nCode, Int32 wParam, IntPtr lParam);
-
         [StructLayout(LayoutKind.Sequential)]
         private struct MSLLHOOKSTRUCT
         {
@@ -25,7 +23,7 @@ namespace Common.Class
         }
 
         [DllImport("user32.dll")]
-        private static extern IntPtr SetWindowsHookEx(int idHook, MouseHookProc lpfn, IntPtr hInstance, int threadId);
+        private static extern IntPtr SetWindowsHookEx(int idHook, CommonClass.HookProc lpfn, IntPtr hInstance, int threadId);
 
         [DllImport("user32.dll")]
         private static extern bool UnhookWindowsHookEx(IntPtr hHook);
@@ -46,22 +44,15 @@ namespace Common.Class
         public IntPtr frmMouseHandle;
 
         private IntPtr hMouseHook = IntPtr.Zero;
-        private MouseHookProc mouseProc;
+        private CommonClass.HookProc mouseProc;
 
         /// <summary>
-        /// Windows calls a low-level hook on the thread that installed it, which pumps messages:
-        /// the events are raised there whatever thread the call comes in on.
+        /// The events are raised on the thread that starts the hook, as Windows does.
         /// </summary>
         public void Start()
         {
             if (hMouseHook != IntPtr.Zero) return;
-            WindowsFormsSynchronizationContext hookThread = new WindowsFormsSynchronizationContext();
-            mouseProc = (nCode, wParam, lParam) =>
-            {
-                int result = 0;
-                hookThread.Send(state => result = MouseHookProcedure(nCode, wParam, lParam), null);
-                return result;
-            };
+            mouseProc = CommonClass.OnInstallingThread(MouseHookProcedure);
             hMouseHook = SetWindowsHookEx(WH_MOUSE_LL, mouseProc, GetModuleHandle(null), 0);
         }
 

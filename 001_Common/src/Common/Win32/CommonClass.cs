@@ -63,16 +63,21 @@ namespace Common
         /// Windows calls a low-level hook on the thread that installed it, which pumps messages:
         /// the procedure runs there whatever thread the call comes in on.
         /// </summary>
-        public void InsertHook(HookProc proc)
+        internal static HookProc OnInstallingThread(HookProc proc)
         {
-            if (hKeyboardHook != IntPtr.Zero) return;
             WindowsFormsSynchronizationContext hookThread = new WindowsFormsSynchronizationContext();
-            keyboardProc = (nCode, wParam, lParam) =>
+            return (nCode, wParam, lParam) =>
             {
                 int result = 0;
                 hookThread.Send(state => result = proc(nCode, wParam, lParam), null);
                 return result;
             };
+        }
+
+        public void InsertHook(HookProc proc)
+        {
+            if (hKeyboardHook != IntPtr.Zero) return;
+            keyboardProc = OnInstallingThread(proc);
             hKeyboardHook = SetWindowsHookEx(WH_KEYBOARD_LL, keyboardProc, GetModuleHandle(null), 0);
         }
 
