@@ -15,7 +15,8 @@
  * MG400_STUB_LOG names a file that logs every report written and every change of state.
  *
  * Windows: device arrival and removal post WM_DEVICECHANGE to the windows registered with
- * RegisterDeviceNotification; PostMessage reaches a Mono window through an X11 ClientMessage of
+ * RegisterDeviceNotification, and with wParam 7 (DBT_DEVNODES_CHANGED) to every top-level
+ * window; MG400Stub_Plug plugs a device in or out while the program runs; PostMessage reaches a Mono window through an X11 ClientMessage of
  * the atom _SWF_PostMessageAtom; FindWindow finds a form by its title; the
  * low-level keyboard and mouse hooks get real X input through the RECORD extension; keybd_event
  * types through XTest; ReleaseCapture and SendMessage do nothing.
@@ -37,6 +38,10 @@
 #include <X11/keysym.h>
 #include <X11/extensions/XTest.h>
 #include <X11/extensions/record.h>
+
+#ifndef MAP_32BIT /* x86-64 only: elsewhere the low 2 GB are asked for by address */
+#define MAP_32BIT 0
+#endif
 
 #define EXPORT __attribute__((visibility("default")))
 #define ALIAS(name, target) EXPORT __typeof__(target) name __attribute__((alias(#target)));
@@ -435,17 +440,44 @@ EXPORT intptr_t RegisterDeviceNotification(intptr_t hwnd, void *filter, int flag
 ALIAS(RegisterDeviceNotificationA, RegisterDeviceNotification)
 ALIAS(RegisterDeviceNotificationW, RegisterDeviceNotification)
 
+/* Windows also tells every top-level window, registered or not, that the devices changed
+ * (DBT_DEVNODES_CHANGED, 7). It is posted to the form's own window inside each, as FindWindow
+ * finds it. */
+static void notify_top_level(void)
+{
+    Window root, parent, *top = NULL, *inner, forms[256];
+    unsigned int n = 0, m, count = 0;
+    pthread_mutex_lock(&xlock);
+    Display *d = x();
+    if (d && XQueryTree(d, DefaultRootWindow(d), &root, &parent, &top, &n))
+        for (unsigned int i = 0; i < n && count < 256; i++)
+            if ((inner = NULL, XQueryTree(d, top[i], &root, &parent, &inner, &m)) && inner) {
+                if (m) forms[count++] = inner[0];
+                XFree(inner);
+            }
+    if (top) XFree(top);
+    pthread_mutex_unlock(&xlock);
+    for (unsigned int i = 0; i < count; i++) PostMessage(forms[i], 0x219, 7, 0);
+}
+
 /* Posts WM_DEVICECHANGE for each interface with a DEV_BROADCAST_DEVICEINTERFACE naming it in
  * UTF-16, as Windows does. The structure stays allocated: the window reads it later. It lies in
- * the low 2 GB, as an X11 ClientMessage carries only 32 bits of each value. */
+ * the low 2 GB, as an X11 ClientMessage carries only 32 bits of each value: where MAP_32BIT is
+ * missing, an address there is asked for, and an answer above is given back. */
 static void notify(int device, int event)
 {
+    static uintptr_t low = 0x10000000;
     const char **paths;
     int n = device_paths(device, &paths);
     for (int p = 0; p < n; p++) {
         size_t len = strlen(paths[p]) + 1, size = 28 + 2 * len;
-        unsigned char *b = mmap(NULL, size, PROT_READ | PROT_WRITE, MAP_PRIVATE | MAP_ANONYMOUS | MAP_32BIT, -1, 0);
+        unsigned char *b = MAP_FAILED;
+        for (int tries = 0; tries < 64 && b == MAP_FAILED; tries++) {
+            b = mmap((void *)low, size, PROT_READ | PROT_WRITE, MAP_PRIVATE | MAP_ANONYMOUS | MAP_32BIT, -1, 0);
+            if (b != MAP_FAILED && (uintptr_t)b + size > 0x80000000u) { munmap(b, size); b = MAP_FAILED; low += 0x100000; }
+        }
         if (b == MAP_FAILED) continue;
+        low = (uintptr_t)b + 0x10000; /* a page boundary past it, whatever the page size */
         *(int *)b = (int)size;
         *(int *)(b + 4) = 5;
         memcpy(b + 12, HID_GUID, 16);
@@ -453,6 +485,7 @@ static void notify(int device, int event)
         for (int w = 0; w < 8; w++)
             if (windows[w]) PostMessage(windows[w], 0x219, event, (intptr_t)b);
     }
+    notify_top_level();
 }
 
 static void plug(int device)

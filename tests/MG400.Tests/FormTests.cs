@@ -155,7 +155,7 @@ namespace MG400.Tests
         }
 
         [Fact]
-        public void NotFunctionOpensWhenNoMouseIsPluggedIn()
+        public void NotFunctionOpensWhenNoMouseIsPluggedInAndThePluggedMouseBringsTheMainWindowBack()
         {
             using (MainForm main = Ui.Start(0))
             {
@@ -166,9 +166,13 @@ namespace MG400.Tests
                 Ui.Click(notice, "btnOk_MouseUp");
                 Assert.False(notice.Visible);
                 Assert.False(main.Visible);
+
+                // Nothing registered for the mouse's notices: Windows' DBT_DEVNODES_CHANGED finds it.
+                Ui.MG400Stub_Plug(1);
+                Assert.True(Ui.Pump(() => main.Visible, 8000));
+                Assert.Equal("Mouse connected", Ui.Get<Label>(main, "labState").Text);
                 notice.Close();
             }
-            Ui.MG400Stub_Plug(1);
         }
 
         [Fact]
