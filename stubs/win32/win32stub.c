@@ -16,10 +16,10 @@
  *
  * Windows: device arrival and removal post WM_DEVICECHANGE to the windows registered with
  * RegisterDeviceNotification, and with wParam 7 (DBT_DEVNODES_CHANGED) to every top-level
- * window; MG400Stub_Plug plugs a device in or out while the program runs; PostMessage reaches a Mono window through an X11 ClientMessage of
- * the atom _SWF_PostMessageAtom; FindWindow finds a form by its title; the
- * low-level keyboard and mouse hooks get real X input through the RECORD extension; keybd_event
- * types through XTest; ReleaseCapture and SendMessage do nothing.
+ * window; MG400Stub_Plug plugs a device in or out while the program runs; PostMessage reaches a
+ * Mono window through an X11 ClientMessage of the atom _SWF_PostMessageAtom; FindWindow finds a
+ * form by its title; the low-level keyboard and mouse hooks get real X input through the RECORD
+ * extension; keybd_event types through XTest; ReleaseCapture and SendMessage do nothing.
  */
 #define _GNU_SOURCE
 #include <errno.h>
@@ -235,16 +235,23 @@ static Window find_title(Display *d, Window w, const char *title, int depth)
 }
 
 /* Mono gives a form two X windows: the titled frame and, inside it, the client window whose id
- * is the form's Handle and receives its messages. That inner one is returned. */
+ * is the form's Handle and receives its messages. That inner one is returned, or 0. */
+static Window form_window(Display *d, Window frame)
+{
+    Window root, parent, *children = NULL, form = 0;
+    unsigned int n = 0;
+    if (XQueryTree(d, frame, &root, &parent, &children, &n) && n > 0) form = children[0];
+    if (children) XFree(children);
+    return form;
+}
+
 EXPORT intptr_t FindWindow(const char *cls, const char *title)
 {
-    Window found = 0, root, parent, *children = NULL;
-    unsigned int n = 0;
+    Window found = 0, form;
     pthread_mutex_lock(&xlock);
     Display *d = x();
     if (d && title) found = find_title(d, DefaultRootWindow(d), title, 0);
-    if (found && XQueryTree(d, found, &root, &parent, &children, &n) && n > 0) found = children[0];
-    if (children) XFree(children);
+    if (found && (form = form_window(d, found))) found = form;
     pthread_mutex_unlock(&xlock);
     return (intptr_t)found;
 }
@@ -441,20 +448,16 @@ ALIAS(RegisterDeviceNotificationA, RegisterDeviceNotification)
 ALIAS(RegisterDeviceNotificationW, RegisterDeviceNotification)
 
 /* Windows also tells every top-level window, registered or not, that the devices changed
- * (DBT_DEVNODES_CHANGED, 7). It is posted to the form's own window inside each, as FindWindow
- * finds it. */
+ * (DBT_DEVNODES_CHANGED, 7). It is posted to the form's own window inside each. */
 static void notify_top_level(void)
 {
-    Window root, parent, *top = NULL, *inner, forms[256];
-    unsigned int n = 0, m, count = 0;
+    Window root, parent, *top = NULL, forms[256];
+    unsigned int n = 0, count = 0;
     pthread_mutex_lock(&xlock);
     Display *d = x();
     if (d && XQueryTree(d, DefaultRootWindow(d), &root, &parent, &top, &n))
         for (unsigned int i = 0; i < n && count < 256; i++)
-            if ((inner = NULL, XQueryTree(d, top[i], &root, &parent, &inner, &m)) && inner) {
-                if (m) forms[count++] = inner[0];
-                XFree(inner);
-            }
+            if ((forms[count] = form_window(d, top[i]))) count++;
     if (top) XFree(top);
     pthread_mutex_unlock(&xlock);
     for (unsigned int i = 0; i < count; i++) PostMessage(forms[i], 0x219, 7, 0);
