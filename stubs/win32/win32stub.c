@@ -175,27 +175,13 @@ static Display *x(void)
     return display;
 }
 
-/* Whether the window is a top-level window or a form's own window inside one. Asking the server
- * about a window that is gone would raise an X error in the program. */
-static int window_exists(Display *d, Window parent, Window w, int depth)
-{
-    Window root, up, *children = NULL;
-    unsigned int n = 0;
-    int found = 0;
-    if (XQueryTree(d, parent, &root, &up, &children, &n)) {
-        for (unsigned int i = 0; i < n && !found; i++)
-            found = children[i] == w || (depth < 1 && window_exists(d, children[i], w, depth + 1));
-        if (children) XFree(children);
-    }
-    return found;
-}
-
 EXPORT BOOL PostMessage(intptr_t hwnd, int msg, intptr_t wparam, intptr_t lparam)
 {
     if (!hwnd) return 0;
     pthread_mutex_lock(&xlock);
     Display *d = x();
-    int sent = d && window_exists(d, DefaultRootWindow(d), (Window)hwnd, 0);
+    XWindowAttributes live;
+    int sent = d && XGetWindowAttributes(d, (Window)hwnd, &live); /* a window that is gone: 0 */
     if (sent) {
         XEvent ev;
         memset(&ev, 0, sizeof ev);
@@ -391,6 +377,8 @@ static void *record_main(void *arg)
         if (!any || !context) break;
         struct pollfd p = {ConnectionNumber(data), POLLIN, 0};
         poll(&p, 1, 50);
+        /* The server hands on recorded input only when it next sends some client a reply. */
+        XSync(control, False);
         XRecordProcessReplies(data);
     }
     if (context) {

@@ -85,13 +85,20 @@ namespace MG400.Tests
                 return 0;
             };
             bll.InHook(proc);
-            Thread.Sleep(500);
-            FileIO.keybd_event(0x41, 0, 0, 0);
-            FileIO.keybd_event(0x41, 0, FileIO.KEYEVENTF_KEYUP, 0);
-            Assert.True(Ui.Pump(() => { lock (seen) return seen.Count >= 2; }));
-            Assert.Equal(new[] { "100:41", "101:41" }, seen.Take(2));
+            try
+            {
+                Thread.Sleep(500);
+                FileIO.keybd_event(0x41, 0, 0, 0);
+                FileIO.keybd_event(0x41, 0, FileIO.KEYEVENTF_KEYUP, 0);
+                Assert.True(Ui.Pump(() => { lock (seen) return seen.Count >= 2; }));
+                Assert.Equal(new[] { "100:41", "101:41" }, seen.Take(2));
+            }
+            finally
+            {
+                // A hook left installed would keep the run from ending.
+                bll.UnHook();
+            }
 
-            bll.UnHook();
             bll.UnHook();
             int count = seen.Count;
             FileIO.keybd_event(0x42, 0, 0, 0);
