@@ -210,6 +210,10 @@ namespace MG400
         private void btnClose_MouseUp(object sender, MouseEventArgs e)
         {
             new Msgtitle(CurrentLanList[6], CurrentLanList[13], true, true).ShowDialog();
+            // OK has closed every window. Under Mono the quit it posts is lost with the main
+            // window, and Application.Run would wait on.
+            if (this.IsDisposed)
+                Environment.Exit(0);
         }
 
         private void MainForm_MouseDown(object sender, MouseEventArgs e)

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using Common;
@@ -13,6 +15,19 @@ namespace MG400.Tests
         private static string Message(Msgtitle dialog)
         {
             return Ui.Get<Label>(dialog, "msgtxt").Text;
+        }
+
+        /// <summary>
+        /// Runs xdotool to its end and returns the lines it printed.
+        /// </summary>
+        private static string[] Xdotool(string args)
+        {
+            using (Process xdo = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                string output = xdo.StandardOutput.ReadToEnd();
+                xdo.WaitForExit();
+                return output.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            }
         }
 
         [Fact]
@@ -184,6 +199,45 @@ namespace MG400.Tests
             form.StartTime(5);
             Assert.True(Ui.Pump(() => form.IsDisposed || !form.Visible, 3000));
             Assert.Equal(5, bar.Value);
+        }
+
+        [Fact]
+        public void OkOnTheExitQuestionEndsTheProgramAndCancelKeepsItRunning()
+        {
+            // The program as its users start it, in a process of its own, clicked with real X
+            // input. Each click is repeated until it has worked: a window just shown may miss one.
+            List<string> before = Xdotool("search --onlyvisible --name \"^(BRIVERIA GT200 Gaming Mouse|OK|Cancel)$\"").ToList();
+            Func<string, string[]> shown = name => Xdotool("search --onlyvisible --name \"^" + name + "$\"").Except(before).ToArray();
+            Func<string, int, int, Func<bool>, bool> click = (window, x, y, done) =>
+            {
+                for (int i = 0; i < 5 && !done(); i++)
+                {
+                    Xdotool("mousemove --window " + window + " " + x + " " + y + " click 1");
+                    Ui.Pump(done, 5000);
+                }
+                return done();
+            };
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + typeof(MainForm).Assembly.Location + "\"") { UseShellExecute = false };
+            start.EnvironmentVariables.Remove("MG400_STUB_LOG");
+            using (Process program = Process.Start(start))
+            {
+                try
+                {
+                    string main = null, cancel = null, ok = null;
+                    Assert.True(Ui.Pump(() => (main = shown("BRIVERIA GT200 Gaming Mouse").FirstOrDefault()) != null, 20000));
+                    Assert.True(click(main, 449, 19, () => (cancel = shown("Cancel").FirstOrDefault()) != null));
+                    Assert.True(click(cancel, 38, 14, () => !shown("Cancel").Contains(cancel)));
+                    Assert.False(program.WaitForExit(2000));
+                    Assert.True(click(main, 449, 19, () => (ok = shown("OK").FirstOrDefault()) != null));
+                    Assert.True(click(ok, 38, 14, () => program.HasExited));
+                    Assert.Equal(0, program.ExitCode);
+                }
+                finally
+                {
+                    if (!program.HasExited)
+                        program.Kill();
+                }
+            }
         }
     }
 }
