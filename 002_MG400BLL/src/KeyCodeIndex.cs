@@ -229,7 +229,7 @@ namespace MG400BLL
 
                 myDictionary.Add(0xb6, "Reight Alt");
 
-                myDictionary.Add(0xac, "Reight Win");
+                myDictionary.Add(0xb7, "Reight Win");
 
                 myDictionary.Add(0x65, "App");
 
@@ -247,7 +247,7 @@ namespace MG400BLL
                 myDictionary.Add(0x58, "Keypad Ent");
                 myDictionary.Add(0x63, "Keypad .");
 
-                myDictionary.Add(0x62, "0");
+                myDictionary.Add(0x62, "Keypad 0");
 
                 myDictionary.Add(0x4F, "Reight");
                 myDictionary.Add(0x51, "Down");
@@ -333,6 +333,7 @@ namespace MG400BLL
                 myDictionary.Add(0x2B, "Tab");
                 myDictionary.Add(0x39, "Caps");
                 myDictionary.Add(0xB1, "Left Shift");
+                myDictionary.Add(0xB0, "Left Control");
 
                 myDictionary.Add(0x54, "Keypad /");
                 myDictionary.Add(0x32, "}");
@@ -366,6 +367,7 @@ namespace MG400BLL
                 myDictionary.Add(0x06, "C");
                 myDictionary.Add(0x1B, "X");
                 myDictionary.Add(0xB2, "Left Alt");
+                myDictionary.Add(0xB6, "Reight Alt");
 
                 myDictionary.Add(0x55, "Keypad *");
                 myDictionary.Add(0x61, "Keypad 9");

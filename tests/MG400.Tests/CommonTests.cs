@@ -143,6 +143,15 @@ namespace MG400.Tests
             KeyCodeIndex.FindCode(1);
             Assert.Equal("K56", KeyCodeIndex.myDictionary[0x87]);
             Assert.False(KeyCodeIndex.myDictionary.ContainsKey(0xf0));
+
+            // Every key of a layout's table has its label in that layout.
+            foreach (int layout in new[] { 0, 1 })
+            {
+                KeyCodeIndex.InitCode(ref KeyCodeIndex.keycode_table, layout);
+                KeyCodeIndex.myDictionary.Clear();
+                KeyCodeIndex.FindCode(layout);
+                Assert.DoesNotContain(KeyCodeIndex.keycode_table, code => code != 0 && !KeyCodeIndex.myDictionary.ContainsKey(code));
+            }
             KeyCodeIndex.myDictionary.Clear();
         }
 
