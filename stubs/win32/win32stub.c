@@ -16,10 +16,11 @@
  *
  * Windows: device arrival and removal post WM_DEVICECHANGE to the windows registered with
  * RegisterDeviceNotification, and with wParam 7 (DBT_DEVNODES_CHANGED) to every top-level
- * window; MG400Stub_Plug plugs a device in or out while the program runs; PostMessage reaches a
- * Mono window through an X11 ClientMessage of the atom _SWF_PostMessageAtom; FindWindow finds a
- * form by its title; the low-level keyboard and mouse hooks get real X input through the RECORD
- * extension; keybd_event types through XTest; ReleaseCapture and SendMessage do nothing.
+ * window; MG400Stub_Plug plugs a device in or out while the program runs, and MG400Stub_Send
+ * makes the mouse send a report; PostMessage reaches a Mono window through an X11 ClientMessage
+ * of the atom _SWF_PostMessageAtom; FindWindow finds a form by its title; the low-level
+ * keyboard and mouse hooks get real X input through the RECORD extension; keybd_event types
+ * through XTest; ReleaseCapture and SendMessage do nothing.
  */
 #define _GNU_SOURCE
 #include <errno.h>
@@ -527,6 +528,14 @@ static void send_report(int device, int iface, const unsigned char *data, int le
     pthread_cond_broadcast(&changed);
 }
 
+/* For tests: the mouse sends an 8-byte input report of their own. */
+EXPORT void MG400Stub_Send(const unsigned char *report)
+{
+    pthread_mutex_lock(&lock);
+    if (plugged == MOUSE) send_report(MOUSE, 3, report, 8);
+    pthread_mutex_unlock(&lock);
+}
+
 static void send_light(void)
 {
     unsigned char r[8] = {4, 0, (unsigned char)report_rate, 3, (unsigned char)light_mode, (unsigned char)light_wheel, (unsigned char)light_speed, 0};
@@ -692,6 +701,16 @@ EXPORT int WaitForSingleObject(intptr_t h, int ms)
     if (e && e->signaled && !e->manual) e->signaled = 0;
     pthread_mutex_unlock(&lock);
     return result;
+}
+
+/* Only the program's events come here: Mono closes a SafeFileHandle without CloseHandle. */
+EXPORT BOOL CloseHandle(intptr_t h)
+{
+    pthread_mutex_lock(&lock);
+    struct handle *e = get(h, 2);
+    if (e) e->kind = 0;
+    pthread_mutex_unlock(&lock);
+    return e != NULL;
 }
 
 EXPORT int GetLastError(void) { return last_error; }

@@ -25,6 +25,11 @@ namespace MG400.Tests
                 Assert.Equal(1, hid.CurRPRate);
                 Label dpi = Ui.Get<Label>(main, "labDpi");
                 Assert.True(Ui.Pump(() => dpi.Text == "DPI level 2"));
+
+                // A 0x09 report with a wrong checksum is dropped, and the reports after it are read.
+                Ui.MG400Stub_Send(new byte[] { 4, 0x01, 0, 0x09, 0, 0, 0, 0 });
+                Ui.MG400Stub_Send(new byte[] { 4, 3, 4, 5, 8, 16, 32, 64 });
+                Assert.True(Ui.Pump(() => dpi.Text == "DPI level 3"));
             }
         }
 

@@ -29,6 +29,9 @@ namespace MG400.Tests
         [DllImport("user32.dll")]
         public static extern void MG400Stub_Plug(int device);
 
+        [DllImport("user32.dll")]
+        public static extern void MG400Stub_Send(byte[] report);
+
         /// <summary>
         /// Pumps the window messages until the condition holds or the time is up.
         /// </summary>

@@ -181,7 +181,7 @@ namespace Common
             pe.Graphics.DrawString(((Common.ListBoxItem)this.Items[Index]).Time.ToString() + "ms", this.Font, (Brush)redBrush, new PointF(250f, rec.Y + (ItemHeight - 20)));
             if (((Common.ListBoxItem)this.Items[Index]).ItemImage != null)
                 pe.Graphics.DrawImage(((Common.ListBoxItem)this.Items[Index]).ItemImage, 68, rec.Y, 17, rec.Height-3);
-                
+            redBrush.Dispose();
         }
 
         private void DrawNormalItems(PaintEventArgs pe, int Index, Rectangle rec)
@@ -267,6 +267,7 @@ namespace Common
         {    
             PaintEventArgs ee = new PaintEventArgs(this.CreateGraphics(), this.ClientRectangle);
             OnPaint(ee);
+            ee.Graphics.Dispose();
             this.Refresh();
         }
 
@@ -275,6 +276,7 @@ namespace Common
             // Painting first shows the new selection before the editor opens over it.
             PaintEventArgs ee = new PaintEventArgs(this.CreateGraphics(), this.ClientRectangle);
             OnPaint(ee);
+            ee.Graphics.Dispose();
             this.Refresh();
             base.OnMouseDoubleClick(e);
             // Editing needs canDoubleClick and a selection. SelectedIndex is -1 when nothing is
@@ -323,6 +325,11 @@ namespace Common
             this.DescriptionColor = this.DescriptionColor.IsEmpty ? Color.Black : this.DescriptionColor;
             this.BodyColor = this.BodyColor.IsEmpty ? Color.LightSteelBlue : this.BodyColor;
             this.SelectedColor = this.SelectedColor.IsEmpty ? Color.White : this.SelectedColor;
+            // The last paint's brushes and pen are replaced here, so they are released first.
+            if (this.TitleBrush != null) this.TitleBrush.Dispose();
+            if (this.DescriptionBrush != null) this.DescriptionBrush.Dispose();
+            if (this.BorderPens != null) this.BorderPens.Dispose();
+            if (this.SelectedBrush != null) this.SelectedBrush.Dispose();
             this.TitleBrush = new SolidBrush(this.TitleColor);
             this.DescriptionBrush = new SolidBrush(this.DescriptionColor);
             this.BorderPens = new Pen(this.BodyColor);

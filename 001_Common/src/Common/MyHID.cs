@@ -282,6 +282,10 @@ namespace Common
                 // Reset so a stale detection from an earlier search cannot end this enumeration
                 // early.
                 myDeviceDetected = false;
+                // The reader of an earlier connection has ended, so its handles are closed here.
+                if (hidHandle != null) hidHandle.Close();
+                if (readHandle != null) readHandle.Close();
+                if (writeHandle != null) writeHandle.Close();
                 Hid.HidD_GetHidGuid(ref hidGuid);
 
                 //Get a handle to all devices that are part of the Hid class.
@@ -505,7 +509,10 @@ namespace Common
                     // The reader indexes bytes up to 7 of each input report, so only an interface
                     // with 8-byte input reports is accepted.
                     if (MyHid.Capabilities.InputReportByteLength != 8) //判断是否是正确的底层。
+                    {
+                        myDeviceDetected = false;
                         return false;
+                    }
 
                     if (success)
                     {
@@ -760,7 +767,7 @@ namespace Common
                                             if (checksumTemp != (CheckSum & 0xF))
                                             {
                                                 Debug.WriteLine("CheckSum 不正确！");
-                                                return;
+                                                break;
                                             }
                                             if (inputBuffer[4] != 0 || inputBuffer[5] != 0)
                                             {
@@ -858,6 +865,14 @@ namespace Common
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                // Each pass ends its read, by completion or CancelIo, so the event and the buffers
+                // are no longer in use.
+                FileIO.CloseHandle(hEventObject);
+                Marshal.FreeHGlobal(unmanagedPointer);
+                Marshal.FreeHGlobal(lpOverLap);
             }
         }
 

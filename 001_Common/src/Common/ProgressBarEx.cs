@@ -67,8 +67,9 @@ namespace Common
             if (isDraw)
             {
                 Rectangle vBorderRectangle = new Rectangle(0, 0, this.Width - 1, this.Height - 2);
-                Pen vBorderPen = new Pen(new SolidBrush(BoxColor), 1);
-                e.Graphics.DrawRectangle(vBorderPen, vBorderRectangle);
+                using (SolidBrush vBorderBrush = new SolidBrush(BoxColor))
+                using (Pen vBorderPen = new Pen(vBorderBrush, 1))
+                    e.Graphics.DrawRectangle(vBorderPen, vBorderRectangle);
             }
             vRectangle.Height -= 5;
             // The fill width scales with Value/Maximum. For example, Width 200 gives 201, and
@@ -76,6 +77,7 @@ namespace Common
             vRectangle.Width = (int)((double)vRectangle.Width * ((double)Value / (double)Maximum)) - 4;
             breush = new SolidBrush(_color);
             e.Graphics.FillRectangle(breush, 1, 2, vRectangle.Width + 8, vRectangle.Height);
+            breush.Dispose();
             // Paint event handlers draw after the bar, on top of it.
             base.OnPaint(e);
         }

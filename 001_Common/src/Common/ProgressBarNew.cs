@@ -78,18 +78,21 @@ namespace Common
             //绘制背景
             SolidBrush br = new SolidBrush(Color.FromArgb(128, Color.White));
             e.Graphics.FillRectangle(br, 1, 2, Width, Height);
+            br.Dispose();
             //BoxColor
             if (isDraw == true)
             {
                 // Width - 1 keeps the outline's right edge inside the control.
                 Rectangle rec1 = new Rectangle(0, 0, this.Width - 1, this.Height-2);
-                Pen pen = new Pen(new SolidBrush(this.BoxColor), 1f);
-                e.Graphics.DrawRectangle(pen, rec1);
+                using (SolidBrush boxBrush = new SolidBrush(this.BoxColor))
+                using (Pen pen = new Pen(boxBrush, 1f))
+                    e.Graphics.DrawRectangle(pen, rec1);
             }
 
             rec.Width = (int)(rec.Width * (Convert.ToDouble(Value) / Convert.ToDouble(Maximum))) - 4;
             br = new SolidBrush(Color.FromArgb(128, Color.Red));
             e.Graphics.FillRectangle(br, 1, 2, rec.Width + 8, rec.Height);
+            br.Dispose();
             base.OnPaint(e);
         }
                

@@ -6,9 +6,9 @@ namespace Common
     {
         public TextBoxEx()
         {
-            // AllPaintingInWmPaint takes effect only with UserPaint set; UpdateStyles applies
-            // these styles to the existing handle.
-            this.SetStyle(ControlStyles.UserPaint, true);
+            // The rich text box draws its own text, so UserPaint stays off (AllPaintingInWmPaint
+            // takes effect only with it); UpdateStyles applies these styles to the existing handle.
+            this.SetStyle(ControlStyles.UserPaint, false);
             this.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
             this.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
             this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);

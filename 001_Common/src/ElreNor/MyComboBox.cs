@@ -242,6 +242,11 @@ namespace ElreNor
                             StaticMethod.DrawComboBoxText(SelectedItem.ToString(), Font, ref g, ref rect, ForeColor, RightToLeft);
                         break;
                 }
+                innerPath.Dispose();
+                innerBrush.Dispose();
+                outerPath.Dispose();
+                outerBrush.Dispose();
+                rightLightBorderPen.Dispose();
 
             }
             catch
@@ -286,6 +291,7 @@ namespace ElreNor
                     Rectangle layoutRectangle = new Rectangle(itemBounds.X - 23, itemBounds.Y, itemBounds.Width + 15, itemBounds.Height);
                     StringFormat myStringFormat = new StringFormat();
                     e.Graphics.DrawString(text, Font, mySolidBrush, layoutRectangle, strTemp);
+                    myStringFormat.Dispose();
                 }
                 else
                 {
@@ -298,6 +304,7 @@ namespace ElreNor
                     e.Graphics.DrawString(text, Font, mySolidBrush, layoutRectangle, strTemp);
                 }
             }
+            strTemp.Dispose();
         }
 
         #region OnSizeChanged
