@@ -54,11 +54,13 @@ namespace MG400
         public void Stop()
         {
             // Steps to Maximum-1, then Maximum, with half-second sleeps on the calling thread:
-            // about 1 s before closing.
+            // about 1 s before closing. Each step is painted at once, as the sleeps hold the
+            // thread's painting.
             this.progressBarEx_New1.Value = this.progressBarEx_New1.Maximum - 1;
+            this.progressBarEx_New1.Refresh();
             System.Threading.Thread.Sleep(500);
             this.progressBarEx_New1.Value = this.progressBarEx_New1.Maximum;
-            this.progressBarEx_New1.Invalidate();
+            this.progressBarEx_New1.Refresh();
             System.Threading.Thread.Sleep(500);
             timer.Stop();
             this.Close();

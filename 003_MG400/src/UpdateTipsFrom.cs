@@ -15,7 +15,8 @@ namespace MG400
         public string Path = string.Empty;
 
         /// <summary>
-        /// Only this constructor sets Path, which the OK button hands to AutoUpdate.
+        /// Only this constructor sets Path, which the OK button hands to AutoUpdate; without one
+        /// OK opens the update dialog for the user to choose the file.
         /// </summary>
         public UpdateTipsFrom(string msg, string title, string p)
         {
@@ -127,7 +128,7 @@ namespace MG400
             DeviceInfo._HID.openfw = true;
             UpdateFW updFW = new UpdateFW();
             // AutoUpdate runs before Close, so the dialog stays open until it returns.
-            updFW.AutoUpdate(Path);           
+            if (string.IsNullOrEmpty(Path)) updFW.Show(); else updFW.AutoUpdate(Path);
             this.Close();
         }     
     }

@@ -92,7 +92,7 @@ namespace CyUSB
     /// <summary>
     /// The present devices of the kinds asked for (CyUSB-driver devices, HID devices).
     /// </summary>
-    public class USBDeviceList
+    public class USBDeviceList : IDisposable
     {
         private readonly byte deviceMask;
         private readonly List<USBDevice> devices = new List<USBDevice>();
@@ -132,6 +132,15 @@ namespace CyUSB
                 Hid.HidD_GetHidGuid(ref hidGuid);
                 Scan(hidGuid, true);
             }
+        }
+
+        /// <summary>
+        /// Lets the devices and the PnP callback go.
+        /// </summary>
+        public void Dispose()
+        {
+            devices.Clear();
+            PnPCallback = null;
         }
 
         /// <summary>

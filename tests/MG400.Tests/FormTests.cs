@@ -59,6 +59,13 @@ namespace MG400.Tests
                 Assert.Equal(1, Ui.Get<MyComboBox>(again, "mycomwheel").SelectedIndex);
                 Assert.Equal(3, Ui.Get<MyComboBox>(again, "mycomled").SelectedIndex);
 
+                // From the cycle mode to a colour mode, the speed sent is the one shown.
+                Ui.Get<MyComboBox>(again, "mycommode").SelectedIndex = 0;
+                Ui.Get<MyComboBox>(again, "mycommode").SelectedIndex = 3;
+                Ui.Answer<MessageBoxEx>(d => Ui.Click(d, "btnOK_Click"));
+                Ui.Click(again, "btnSt_MouseUp");
+                Assert.Contains("state light mode=3 off=0 wheel=1 speed=1", Ui.LogLines());
+
                 // Lights off sends mode 8 with the off flag, and the dialog then shows them off.
                 Ui.Get<MyComboBox>(again, "mycomlight").SelectedIndex = 1;
                 Ui.Answer<MessageBoxEx>(d => Ui.Click(d, "btnOK_Click"));
@@ -71,6 +78,13 @@ namespace MG400.Tests
                 Assert.Equal(1, Ui.Get<MyComboBox>(off, "mycomlight").SelectedIndex);
                 Assert.False(Ui.Get<MyComboBox>(off, "mycommode").Enabled);
                 off.Close();
+
+                // A light list of two entries is not read: the dialog opens with nothing chosen.
+                DeviceInfo._HID.myLight.RemoveAt(2);
+                LightColor partial = new LightColor(main);
+                partial.Show();
+                Assert.Equal(-1, Ui.Get<MyComboBox>(partial, "mycomwheel").SelectedIndex);
+                partial.Close();
             }
         }
 
@@ -113,6 +127,19 @@ namespace MG400.Tests
                 Assert.Equal(0, type.Type);
                 Assert.Equal(1, type.Time);
             }
+            // A typed count above 65500 becomes 65500.
+            using (MacroType type = new MacroType("0,1"))
+            {
+                type.Show();
+                Ui.Call(type, "txtTime_Click", null, EventArgs.Empty);
+                TextBox box = Ui.Get<TextBox>(type, "textBox1");
+                box.Text = "";
+                System.Drawing.Point at = box.PointToScreen(new System.Drawing.Point(box.Width / 2, box.Height / 2));
+                Ui.Xdo("mousemove " + at.X + " " + at.Y + " click 1 sleep 0.3 type --delay 50 70000");
+                Ui.Pump(() => false, 2000);
+                Ui.Click(type, "btnOk_MouseUp");
+                Assert.Equal(65500, type.Time);
+            }
         }
 
         [Fact]
@@ -153,7 +180,16 @@ namespace MG400.Tests
                 UpdateTipsFrom again = new UpdateTipsFrom("update?", "Mouse update", true);
                 again.Show();
                 Assert.True(Ui.Get<QQCheckBox>(again, "qqCheckBoxtips").Checked);
-                again.Close();
+
+                // Without a firmware file, OK opens the update dialog to choose one.
+                int before = Ui.LogLines().Length;
+                Ui.Click(again, "btnOK_MouseUp");
+                UpdateFW update = Application.OpenForms.OfType<UpdateFW>().Last();
+                Assert.True(update.Visible);
+                Assert.True(Ui.Get<ImageButton>(update, "btnUp").Enabled);
+                Ui.Pump(() => false, 300);
+                Assert.DoesNotContain(Ui.LogLines().Skip(before), l => l.Contains("04 cc cc"));
+                update.Close();
             }
         }
 

@@ -170,11 +170,19 @@ namespace MG400.Tests
                 Assert.InRange(sleeps[2], 250, 5000);
                 Assert.Equal("4/84", Ui.Get<Label>(editor, "labCount").Text);
 
+                // Keys that overlap: each key-up keeps its own key.
+                FileIO.keybd_event(0x41, 0, 0, 0);
+                FileIO.keybd_event(0x42, 0, 0, 0);
+                FileIO.keybd_event(0x41, 0, FileIO.KEYEVENTF_KEYUP, 0);
+                FileIO.keybd_event(0x42, 0, FileIO.KEYEVENTF_KEYUP, 0);
+                Assert.True(Ui.Pump(() => editor.cmdList.Count == 8));
+                Assert.Equal(new[] { "5 A | 4 4 1", "6 B | 5 5 1", "7 A | 6 4 0", "8 B | 7 5 0" }, Pairs(editor).Skip(4));
+
                 Ui.Click(editor, "label5_MouseUp");
                 Press(0x43);
                 Thread.Sleep(300);
                 Ui.Pump(() => false, 200);
-                Assert.Equal(4, editor.cmdList.Count);
+                Assert.Equal(8, editor.cmdList.Count);
 
                 Ui.Click(editor, "label7_MouseUp");
                 Assert.Empty(editor.cmdList);
@@ -224,6 +232,11 @@ namespace MG400.Tests
                 Ui.Pump(() => false, 1500);
                 Assert.Equal(6, editor.cmdList.Count);
                 Ui.Click(editor, "label5_MouseUp");
+
+                // Deleting a recorded mouse row deletes its own command.
+                ClickRow(editor, 0);
+                Ui.Click(editor, "label6_MouseUp");
+                Assert.Equal(new[] { "1 Left button | 0 1 0", "2 Right button | 1 2 1", "3 Right button | 2 2 0", "4 Wheel up | 3 6 1", "5 Wheel down | 4 7 1" }, Pairs(editor));
                 editor.Close();
             }
         }
@@ -258,6 +271,32 @@ namespace MG400.Tests
                 Assert.Equal(new[] { "1 C | 0 6 1", "2 A | 1 4 1", "3 A | 2 4 0", "4 B | 3 5 1", "5 B | 4 5 0" }, Pairs(editor));
                 Ui.Click(editor, "label6_MouseUp");
                 Assert.Equal(new[] { "1 C | 0 6 1", "2 A | 1 4 0", "3 B | 2 5 1", "4 B | 3 5 0" }, Pairs(editor));
+
+                // A new macro starts counting again, and an insert without a click on a row goes
+                // into it.
+                Ui.Click(editor, "imageButton1_MouseUp");
+                Ui.Click(editor, "label3_MouseUp");
+                Thread.Sleep(300);
+                Press(0x44);
+                Assert.True(Ui.Pump(() => editor.cmdList.Count == 2));
+                Ui.Click(editor, "label5_MouseUp");
+                Assert.Equal(new[] { "1 D | 0 7 1", "2 D | 1 7 0" }, Pairs(editor));
+                Assert.Equal("2/84", Ui.Get<Label>(editor, "labCount").Text);
+
+                // After a recording longer than the macro loaded next, an insert without a click
+                // on a row goes below the selected first row.
+                Ui.Click(editor, "btnConfig_MouseUp");
+                Thread.Sleep(300);
+                Press(0x41, 0x42, 0x43);
+                Assert.True(Ui.Pump(() => editor.cmdList.Count == 6));
+                Ui.Click(editor, "label5_MouseUp");
+                Select(editor, "Fire");
+                Ui.Click(editor, "label3_MouseUp");
+                Thread.Sleep(300);
+                Press(0x45);
+                Assert.True(Ui.Pump(() => editor.cmdList.Count == 6));
+                Ui.Click(editor, "label5_MouseUp");
+                Assert.Equal(new[] { "1 A | 0 4 1", "2 E | 1 8 1", "3 E | 2 8 0", "4 A | 3 4 0", "5 B | 4 5 1", "6 B | 5 5 0" }, Pairs(editor));
                 editor.Close();
             }
         }
@@ -287,6 +326,14 @@ namespace MG400.Tests
                 // The key-down keeps the wait that followed it; the last event gets the list's delay.
                 Assert.Equal(new[] { held, 10 }, MyXML.FindHook(MainForm.m_sCurConfigFile, "Macro_0").hookWho.Select(c => c.cmdSleep));
                 Assert.Single(MyXML.FindHook(MainForm.m_sCurConfigFile, "Macro_0").hookWho.Where(c => c.cmdEvent == 1));
+
+                // Saved again, or loaded and saved, the delays stay as they are.
+                Ui.Answer<Title>(d => Ui.Click(d, "btnOK_Click"));
+                Ui.Click(editor, "btnSaveMacro_MouseUp");
+                Select(editor, "Macro_0");
+                Ui.Answer<Title>(d => Ui.Click(d, "btnOK_Click"));
+                Ui.Click(editor, "btnSaveMacro_MouseUp");
+                Assert.Equal(new[] { held, 10 }, MyXML.FindHook(MainForm.m_sCurConfigFile, "Macro_0").hookWho.Select(c => c.cmdSleep));
                 editor.Close();
             }
         }

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
+using System.Windows.Forms;
 using Common;
 using MG400.小界面;
 using Xunit;
@@ -44,6 +46,9 @@ namespace MG400.Tests
             {
                 UpdateFW update = new UpdateFW();
                 ProgressBarNew bar = Ui.Get<ProgressBarNew>(update, "HexPro");
+                // The progress is shown from the form's own thread.
+                List<int> threads = new List<int>();
+                bar.VisibleChanged += (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
                 update.AutoUpdate(file);
                 Assert.True(Ui.Pump(() => Ui.LogLines().Any(l => l.StartsWith("bootloader exit")), 60000));
                 Assert.True(Ui.Pump(() => DeviceInfo._HID.myDeviceDetected && Ui.Get<System.Windows.Forms.Label>(main, "labState").Text == "Mouse connected", 10000));
@@ -59,7 +64,44 @@ namespace MG400.Tests
                 Assert.Equal(40, bar.Maximum);
                 Assert.Equal(40, bar.Value);
                 Assert.False(DeviceInfo._HID.openfw);
+                Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId }, threads.Distinct());
                 update.Close();
+            }
+        }
+
+        [Fact]
+        public void AFailedUpdateIsShownAndTheMainWindowIsNotToldItIsDone()
+        {
+            string file = Firmware(Enumerable.Range(0, 40).Select(i => (byte)i).ToArray(), spoil: true);
+            using (MainForm main = Ui.Start())
+            {
+                UpdateFW update = new UpdateFW();
+                update.AutoUpdate(file);
+                Label status = Ui.Get<Label>(update, "labMouseUpdaeStrut");
+                Assert.True(Ui.Pump(() => status.Text == "The firmware update failed. Press Update to try again.", 60000));
+                Assert.True(Ui.Get<ImageButton>(update, "btnUp").Enabled);
+                Assert.False(Ui.Get<PictureBox>(update, "picDonw").Visible);
+                Ui.Pump(() => false, 500);
+                Assert.True(DeviceInfo._HID.openfw);
+                update.Close();
+                Ui.MG400Stub_Plug(1);
+            }
+        }
+
+        [Fact]
+        public void ClosingTheDialogWhileItWaitsForTheBootloaderEndsTheSearch()
+        {
+            string file = Firmware(Enumerable.Range(0, 40).Select(i => (byte)i).ToArray());
+            using (MainForm main = Ui.Start())
+            {
+                int before = Ui.LogLines().Length;
+                UpdateFW update = new UpdateFW();
+                update.AutoUpdate(file);
+                Assert.True(Ui.Pump(() => Ui.LogLines().Skip(before).Contains("device mouse -> bootloader")));
+                update.Close();
+                Ui.Pump(() => false, 25000);
+                Assert.DoesNotContain(Ui.LogLines().Skip(before), l => l.StartsWith("bootloader enter"));
+                Ui.MG400Stub_Plug(1);
             }
         }
 

@@ -54,6 +54,7 @@ namespace MG400.小界面
                 lightOpenvalue = 0;
                 mycommode.Enabled = true;
                 mycomled.Enabled = true;
+                mycomled2.Enabled = true;
             }
             if (mycomlight.SelectedIndex == 1)
             {
@@ -64,13 +65,15 @@ namespace MG400.小界面
                 mycommode.SelectedIndex = 0;
                 mycommode.Enabled = false;
                 mycomled.Enabled = false;
+                mycomled2.Enabled = false;
             }
         }
 
         private void mycommode_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Mode 0 shows mycomled2, which lacks the first mycomled entry, so this mode always
-            // gets a non-zero speed. The visible list always takes the _point1 slot.
+            // gets a non-zero speed. The visible list always takes the _point1 slot, and the speed
+            // is the one it shows.
             if (mycommode.SelectedIndex == 0)
             {
                 mycomled.Visible = false;
@@ -78,6 +81,7 @@ namespace MG400.小界面
                 mycomled2.Location = _point1;
                 mycomled.Location = _point2;
                 mycomled2.SelectedIndex = 0;
+                mycomled2_SelectedIndexChanged(sender, e);
 
             }
             else
@@ -86,6 +90,7 @@ namespace MG400.小界面
                 mycomled2.Visible = false;
                 mycomled2.Location = _point2;
                 mycomled.Location = _point1;
+                mycomled_SelectedIndexChanged(sender, e);
             }
             // Mode codes 0 to 7 follow the list order. Code 8 is reserved for lights off.
             lightvalue = mycommode.SelectedIndex;
@@ -120,7 +125,7 @@ namespace MG400.小界面
             SetLanage();
             if (!DeviceInfo._HID.endthread)
             {
-                if (DeviceInfo._HID.myLight.Count >= 2)
+                if (DeviceInfo._HID.myLight.Count >= 3)
                 {
                     // Code 8 means the lights are off. Selecting index 1 runs the light handler,
                     // which disables the mode and speed lists.
@@ -259,6 +264,8 @@ namespace MG400.小界面
 
         private void mycomled_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Only the list that mode shows sets the speed.
+            if (mycommode.SelectedIndex == 0) return;
             switch (mycomled.SelectedIndex)
             {
                 // Index 0 gives speed 0. The other indices map in reverse: 1→3, 2→2, 3→1.
@@ -307,6 +314,7 @@ namespace MG400.小界面
 
         private void mycomled2_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (mycommode.SelectedIndex != 0) return;
             switch (mycomled2.SelectedIndex)
             {
                 case 0:
@@ -364,6 +372,7 @@ namespace MG400.小界面
             bool _revLight = DeviceInfo._HID.SetDataOut(data,false);
             MessageBoxEx msg = new MessageBoxEx(_revLight);
             msg.ShowDialog();
+            msg.Dispose();
         }
 
         protected override void Dispose(bool disposing)

@@ -80,6 +80,11 @@ namespace MG400.小界面
         /// </summary>
         private int ii = 0;
         private int num = 0;
+        /// <summary>
+        /// True while cmdList's delays are in their stored form, as loaded or saved, so that
+        /// MoveListTime shifts them only once.
+        /// </summary>
+        private bool isTimeMoved = false;
         #region 构造函数
         public MacroEditor()
         {
@@ -421,10 +426,12 @@ namespace MG400.小界面
         //清除数据
         public void ClearData()
         {
-            // Resets counters, rows and the scrollbar for a new recording. ii is not reset.
+            // Resets counters, rows, the insert position and the scrollbar for a new recording.
             Index = 0;
             EventCount = 0;
+            ii = 0;
             this.cmdList.Clear();
+            isTimeMoved = false;
             this.listBoxExx1.Items.Clear();
             lmvScrollBar1._ThumbTop = 0;
             lmvScrollBar1.Value = 0;
@@ -553,6 +560,12 @@ namespace MG400.小界面
                     statusAction = 2;
                 else
                     statusAction = 0;
+                // On key-up the same substitution is made for flags 129, which is flag value 1
+                // with bit 128 also set. As on key-down, keyCode is set before the command is built.
+                if (_findHidBll._Cmd.m.vkCode == 13 && _findHidBll._Cmd.m.flags == 129)
+                    keyCode = 108;
+                else
+                    keyCode = _findHidBll._Cmd.m.vkCode;
                 AddListBoxExItems(2, _findHidBll._Cmd.m.vkCode, Time);
                 if (isDonw)
                 {
@@ -563,12 +576,6 @@ namespace MG400.小界面
                     cmdList.Insert(ii, GetCmdKeyEntity(keyRecord));
                     CmdNo();
                 }
-                // On key-up the same substitution is made for flags 129, which is flag value 1
-                // with bit 128 also set.
-                if (_findHidBll._Cmd.m.vkCode == 13 && _findHidBll._Cmd.m.flags == 129)
-                    keyCode = 108;
-                else
-                    keyCode = _findHidBll._Cmd.m.vkCode;
                 EventCount++;
                 Index++;
                 ii++;
@@ -995,7 +1002,9 @@ namespace MG400.小界面
         {
             // Shifts every delay one entry earlier, so a command's cmdSleep becomes the wait that
             // followed it. The last command gets the txtTime value. cmdList must not be empty,
-            // because CmdList[Count - 1] is read unconditionally.
+            // because CmdList[Count - 1] is read unconditionally. Delays already in that form are
+            // left as they are.
+            if (isTimeMoved) return;
             List<CmdKeyboardEntity> CmdList = new List<CmdKeyboardEntity>();
             for (int i = 0; i < cmdList.Count; i++)
             {
@@ -1015,6 +1024,7 @@ namespace MG400.小界面
             }
             CmdList[CmdList.Count - 1].cmdSleep = Convert.ToInt32(txtTime.Text.Substring(0, txtTime.Text.Length - 2));
             cmdList.Add(CmdList[CmdList.Count - 1]);
+            isTimeMoved = true;
         }
 
         #region 宏命令名称列表MouseClick事件 为宏界面赋名字值
@@ -1039,6 +1049,7 @@ namespace MG400.小界面
             this.progressBar1.Value = 1;
             labCount.Text = "0/84";
             cmdList.Clear();
+            isTimeMoved = true;
             int d = 0;
             this.listBoxExx1.Items.Clear();
             num = 0;//记录事件序列编号
@@ -1210,6 +1221,8 @@ namespace MG400.小界面
             {
                 EnabledButton(false);
             }
+            // Inserting without a click on a row goes below the selected row, as after a click.
+            ii = listBoxExx1.SelectedIndex + 1;
             #endregion
         }
         #endregion
@@ -1382,6 +1395,7 @@ namespace MG400.小界面
                     // The editor lists are cleared as soon as a file is chosen, before the name
                     // and format checks.
                     cmdList.Clear();
+                    isTimeMoved = true;
                     this.listBoxExx1.Items.Clear();
                     path = FileP.FileName;
                     fileName = Path.GetFileName(path);
@@ -1629,6 +1643,9 @@ namespace MG400.小界面
 
                 cmdList.Clear();
                 this.listBoxExx1.Items.Clear();
+                // The new macro starts from nothing, as a new recording does.
+                ClearData();
+                labCount.Text = "0/84";
 
                 MyXML.WriteHook(MainForm.m_sCurConfigFile, Temp, cmdList);
 
@@ -1728,14 +1745,14 @@ namespace MG400.小界面
                 switch (e.Button)
                 {
                     case MouseButtons.Left:
-                        // The counters go up before the command is built. cmdIndex and the row
-                        // number are therefore 1-based here, until CmdNo renumbers them.
+                        // The counters go up before the command is built, so the row number is
+                        // EventCount and cmdIndex, 0-based as for keys, is EventCount - 1.
                         EventCount++;
                         Index++;
                         #region 解析event类型
                         CmdKeyboardEntity cmd = new CmdKeyboardEntity();
                         cmd.cmdType = 1;
-                        cmd.cmdIndex = EventCount;
+                        cmd.cmdIndex = EventCount - 1;
                         long sleeptime = Convert.ToInt64(DateTime.Now.Ticks - startTime.Ticks) / 10000;
                         if (sleeptime > 60000) //最大一分钟
                             sleeptime = 60000;
@@ -1820,7 +1837,7 @@ namespace MG400.小界面
                         #region 解析event类型
                         CmdKeyboardEntity cmd2 = new CmdKeyboardEntity();
                         cmd2.cmdType = 1;
-                        cmd2.cmdIndex = EventCount;
+                        cmd2.cmdIndex = EventCount - 1;
                         long sleeptime2 = Convert.ToInt64(DateTime.Now.Ticks - startTime.Ticks) / 10000;
                         if (sleeptime2 > 60000) //最大一分钟
                             sleeptime2 = 60000;
@@ -1914,7 +1931,7 @@ namespace MG400.小界面
                                     EventCount++;
 
                                     CmdKeyboardEntity cmd3 = new CmdKeyboardEntity();
-                                    cmd3.cmdIndex = EventCount;
+                                    cmd3.cmdIndex = EventCount - 1;
                                     if (!isSpeed)
                                     {
 
@@ -1967,7 +1984,7 @@ namespace MG400.小界面
                                     EventCount++;
                                     Index++;
                                     CmdKeyboardEntity cmd4 = new CmdKeyboardEntity();
-                                    cmd4.cmdIndex = EventCount;
+                                    cmd4.cmdIndex = EventCount - 1;
                                     if (!isSpeed)
                                     {
 
@@ -2019,7 +2036,7 @@ namespace MG400.小界面
                         EventCount++;
                         #region 解析event类型
                         CmdKeyboardEntity cmd5 = new CmdKeyboardEntity();
-                        cmd5.cmdIndex = EventCount;
+                        cmd5.cmdIndex = EventCount - 1;
                         cmd5.cmdType = 1;
                         long sleeptime5 = Convert.ToInt64(DateTime.Now.Ticks - startTime.Ticks) / 10000;
                         if (sleeptime5 > 60000) //最大一分钟
@@ -2494,6 +2511,7 @@ namespace MG400.小界面
             {
                 CmdHookWholeEntity cmds = MyXML.FindHook(MainForm.m_sCurConfigFile, (listMacroName.SelectedItem as ListBoxItem).Title);
                 cmdList.Clear();
+                isTimeMoved = true;
                 foreach (var item in cmds.hookWho)
                 {
                     cmdList.Add(item);
@@ -2552,6 +2570,7 @@ namespace MG400.小界面
                     _mainform.MacroUpdate(macroTitle);//初始化整个按键
                     this.listBoxExx1.Items.Clear();
                     cmdList.Clear();
+                    isTimeMoved = false;
                     _mainform.InitMacro(MainForm.m_sCurConfigFile);
 
                     this.listMacroName.SelectedIndex = this.listMacroName.Items.Count - 1;

@@ -141,12 +141,14 @@ namespace MG400.小界面
                 //65500 最大
                 if (!string.IsNullOrEmpty(textBox1.Text))
                 {
-                    // The check sees the text before this key is added, so a value such as "65501"
-                    // is clamped to 65500 only on the next key press.
-                    int min = Convert.ToInt32(textBox1.Text);
+                    // The new digit is not yet in the box, so the check reads the text as it will
+                    // be with it, and a count above 65500 becomes 65500 without the digit.
+                    string text = e.Handled || e.KeyChar == '\b' ? textBox1.Text : textBox1.Text.Remove(textBox1.SelectionStart, textBox1.SelectionLength).Insert(textBox1.SelectionStart, e.KeyChar.ToString());
+                    int min = Convert.ToInt32(text);
 
                     if (min > 65500)
                     {
+                        e.Handled = true;
                         textBox1.Text = "65500";
                         txtTime.Text = textBox1.Text;
                     }

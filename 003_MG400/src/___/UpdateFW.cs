@@ -42,8 +42,8 @@ namespace MG400.小界面
         public UpdateFW()
         {
             InitializeComponent();
-            // The bootloader callbacks update controls from the worker thread, and this turns off
-            // the cross-thread check that would otherwise throw.
+            // The cross-thread check is off; the worker thread's updates of the controls are
+            // marshalled to this form's thread all the same.
             CheckForIllegalCrossThreadCalls = false;
             // These run after InitializeComponent so that they override the designer's visibility,
             // text and fonts.
@@ -279,6 +279,8 @@ namespace MG400.小界面
             btnUp.Enabled = false;
             fName = dldFilePath;
             Thread thead = new Thread(new ThreadStart(FindDevice));
+            // A background thread does not keep the program running once it is closed.
+            thead.IsBackground = true;
             thead.Start();
             btnUp.Enabled = false;
             picDonw.Visible = true;
@@ -300,12 +302,13 @@ namespace MG400.小界面
                 fName = FOpenDlg.FileName;
 
                 Find = new Thread(new ThreadStart(FindDevice));
+                Find.IsBackground = true;
                 Find.Start();
             }
         }
         /// <summary>
-        /// Runs on a worker thread. Any exception from the mode switch or the search ends the
-        /// thread silently.
+        /// Runs on a worker thread. An exception from the mode switch, the search or the update
+        /// ends the thread and is shown as a failed update.
         /// </summary>
         public void FindDevice()
         {
@@ -315,8 +318,25 @@ namespace MG400.小界面
             }
             catch (Exception)
             {
-
+                UpdateFailed();
             }
+        }
+
+        /// <summary>
+        /// Shows on the form's thread that the update failed, and lets Update be pressed again.
+        /// </summary>
+        private void UpdateFailed()
+        {
+            if (IsDisposed) return;
+            if (InvokeRequired)
+            {
+                Invoke(new UpdateIcon(UpdateFailed));
+                return;
+            }
+            picDonw.Visible = false;
+            labCount.Visible = false;
+            labMouseUpdaeStrut.Text = DeviceInfo.liCurrentLan[146];
+            btnUp.Enabled = true;
         }
         /// <summary>
         /// Sends the 8-byte report that asks the mouse to enter bootloader mode, then hands over to
@@ -349,9 +369,9 @@ namespace MG400.小界面
             _cyDevices = new USBDeviceList(CyConst.DEVICES_CYUSB, PnPCyUSBEventHandler);
             _hidDevices = new USBDeviceList(CyConst.DEVICES_HID, new App_PnP_Callback(PnPHIDEventHandler));
 
-            // Exits only once devicePath is non-empty. Exceptions are swallowed and the search
-            // repeats.
-            while (string.IsNullOrEmpty(devicePath))
+            // Exits once devicePath is non-empty, or once this dialog is closed. Exceptions are
+            // swallowed and the search repeats.
+            while (string.IsNullOrEmpty(devicePath) && !IsDisposed)
             {
 
                 try
@@ -378,17 +398,21 @@ namespace MG400.小界面
             }
             if (IsUpdate)
             {
-                labCount.Visible = true;
+                Invoke(new UpdateIcon(() => labCount.Visible = true));
                 // UpDateProgreessBarCount sets HexPro.Maximum, which UpDateProgreessBarIndex
                 // divides by. Both are attached before UpdateFirmware runs.
                 Bootloader.HexDataCheckSum += UpDateProgreessBarCount;
 
                 Bootloader.UpdateUIDelegate += UpDateProgreessBarIndex;
                 int ret = Bootloader.UpdateFirmware(fName, devicePath);
+                if (ret != 0)
+                {
+                    UpdateFailed();
+                    return;
+                }
 
-
-                // Notifies the main window, found by its title, with message 1125. This is posted
-                // whatever UpdateFirmware returned.
+                // Notifies the main window, found by its title, with message 1125, once the
+                // firmware has been written.
                 IntPtr hWnd = FileIO.FindWindow(null, "BRIVERIA GT200 Gaming Mouse");
                 FileIO.PostMessage(hWnd, 1125, 0, 100);
             }
@@ -398,6 +422,11 @@ namespace MG400.小界面
 
         public void UpDateProgreessBarCount(int Count)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new UpdateProgressHandler(UpDateProgreessBarCount), Count);
+                return;
+            }
 
             // Clearing MyMove stops the form being dragged while firmware is written.
             MyMove = false;
@@ -417,6 +446,11 @@ namespace MG400.小界面
         /// </summary>
         public void UpDateProgreessBarIndex(int Index)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new UpdateProgressHandler(UpDateProgreessBarIndex), Index);
+                return;
+            }
 
             if (HexPro.Value < HexPro.Maximum)
             {
@@ -485,6 +519,8 @@ namespace MG400.小界面
                     // same PnP callbacks to refresh them.
                     if (_hidDevices.Count > 0 && _hidDevice == null)
                     {
+                        _cyDevices.Dispose();
+                        _hidDevices.Dispose();
                         _cyDevices = new USBDeviceList(CyConst.DEVICES_CYUSB, PnPCyUSBEventHandler);
                         _hidDevices = new USBDeviceList(CyConst.DEVICES_HID, PnPHIDEventHandler);
                     }
