@@ -1049,7 +1049,6 @@ namespace MG400.小界面
             this.progressBar1.Value = 1;
             labCount.Text = "0/84";
             cmdList.Clear();
-            isTimeMoved = true;
             int d = 0;
             this.listBoxExx1.Items.Clear();
             num = 0;//记录事件序列编号
@@ -1223,6 +1222,8 @@ namespace MG400.小界面
             }
             // Inserting without a click on a row goes below the selected row, as after a click.
             ii = listBoxExx1.SelectedIndex + 1;
+            // Loaded delays are in their stored form; events added to an empty macro are not.
+            isTimeMoved = cmdList.Count > 0;
             #endregion
         }
         #endregion
