@@ -161,7 +161,7 @@ namespace MG400.Tests
         }
 
         [Fact]
-        public void UpdateTipsDontRemindBoxIsKeptInTheConfigAndCancelLeavesOpenfwFalse()
+        public void UpdateTipsKeepsDontRemindInTheConfigCancelLeavesOpenfwFalseAndOkWithoutAFileOpensTheUpdateDialog()
         {
             using (MainForm main = Ui.Start())
             {
