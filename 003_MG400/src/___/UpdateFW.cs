@@ -422,6 +422,8 @@ namespace MG400.小界面
 
         public void UpDateProgreessBarCount(int Count)
         {
+            // A closed dialog shows nothing, and the write goes on.
+            if (IsDisposed) return;
             if (InvokeRequired)
             {
                 Invoke(new UpdateProgressHandler(UpDateProgreessBarCount), Count);
@@ -446,6 +448,8 @@ namespace MG400.小界面
         /// </summary>
         public void UpDateProgreessBarIndex(int Index)
         {
+            // A closed dialog shows nothing, and the write goes on.
+            if (IsDisposed) return;
             if (InvokeRequired)
             {
                 Invoke(new UpdateProgressHandler(UpDateProgreessBarIndex), Index);
