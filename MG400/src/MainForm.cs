@@ -30,7 +30,7 @@ namespace MG400
         }
 
         private const int WM_DEVICECHANGE = 0x0219;
-        private const int USBState = 1125;
+        internal const int USBState = 1125;
 
         public static List<string> CurrentLanList = new List<string>();
         public static string m_sCurConfigFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "MG400.xml");
@@ -221,7 +221,7 @@ namespace MG400
             if (e.Button == MouseButtons.Left)
             {
                 CommonClass.ReleaseCapture();
-                CommonClass.SendMessage(this.Handle, 0x0112, 0xF011, 0);
+                CommonClass.SendMessage(this.Handle, (int)CommonClass.WM.WM_SYSCOMMAND, 0xF011, 0);
             }
         }
 

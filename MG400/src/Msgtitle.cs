@@ -101,7 +101,7 @@ namespace MG400
 			if (MouseButtons.Left == e.Button)
 			{
 				CommonClass.ReleaseCapture();
-				CommonClass.SendMessage(base.Handle, 274, 61457, 0);
+				CommonClass.SendMessage(base.Handle, (int)CommonClass.WM.WM_SYSCOMMAND, 0xF011, 0);
 			}
 		}
 
@@ -113,7 +113,7 @@ namespace MG400
 			if (MouseButtons.Left == e.Button)
 			{
 				CommonClass.ReleaseCapture();
-				CommonClass.SendMessage(base.Handle, 274, 61457, 0);
+				CommonClass.SendMessage(base.Handle, (int)CommonClass.WM.WM_SYSCOMMAND, 0xF011, 0);
 			}
 		}
 

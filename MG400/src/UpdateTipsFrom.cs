@@ -92,7 +92,7 @@ namespace MG400
                 // With no border (FormBorderStyle.None), capture is released and WM_SYSCOMMAND
                 // with a move command is sent so the system drags the form.
                 CommonClass.ReleaseCapture();
-                CommonClass.SendMessage(this.Handle, 0x0112, 0xF011, 0); //移动窗体
+                CommonClass.SendMessage(this.Handle, (int)CommonClass.WM.WM_SYSCOMMAND, 0xF011, 0); //移动窗体
             }
         }
 
@@ -101,7 +101,7 @@ namespace MG400
             if (MouseButtons.Left == e.Button)
             {
                 CommonClass.ReleaseCapture();
-                CommonClass.SendMessage(this.Handle, 0x0112, 0xF011, 0); //移动窗体
+                CommonClass.SendMessage(this.Handle, (int)CommonClass.WM.WM_SYSCOMMAND, 0xF011, 0); //移动窗体
             }
         }
 

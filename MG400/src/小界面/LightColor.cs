@@ -298,7 +298,7 @@ namespace MG400.小界面
                 CommonClass.ReleaseCapture();//释放鼠标
                 // The form has no border. This hands a left-button press on the background to
                 // Windows as a window move, so the dialog can be dragged.
-                CommonClass.SendMessage(Handle, 0x112, 0xF011, 0);//拖动窗体
+                CommonClass.SendMessage(Handle, (int)CommonClass.WM.WM_SYSCOMMAND, 0xF011, 0);//拖动窗体
             }
         }
 

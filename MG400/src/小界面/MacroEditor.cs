@@ -124,7 +124,7 @@ namespace MG400.小界面
             {
                 CommonClass.ReleaseCapture();
                 CommonClass.SendMessage(this.Handle, (int)CommonClass.WM.WM_SYSCOMMAND,
-                    61457, 0);
+                    0xF011, 0);
             }
         }
 

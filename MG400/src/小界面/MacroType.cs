@@ -45,7 +45,7 @@ namespace MG400.小界面
                 txtTime.Text = textBox1.Text.Trim();
                 textBox1.Visible = false;
                 Common.CommonClass.ReleaseCapture();
-                Common.CommonClass.SendMessage(Handle, 0x0112, 0xF010 + 1, 0);
+                Common.CommonClass.SendMessage(Handle, (int)CommonClass.WM.WM_SYSCOMMAND, 0xF010 + 1, 0);
             }
         }
         private void txtTime_Click(object sender, EventArgs e)

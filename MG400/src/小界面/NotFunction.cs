@@ -44,7 +44,7 @@ namespace MG400
                     CommonClass.ReleaseCapture();
                     // Same borderless drag as the other dialogs: release capture, then send the
                     // system move command.
-                    CommonClass.SendMessage(this.Handle, 0x112, 0xf011, 0);
+                    CommonClass.SendMessage(this.Handle, (int)CommonClass.WM.WM_SYSCOMMAND, 0xf011, 0);
                 }
             }
 

@@ -411,10 +411,10 @@ namespace MG400.小界面
                     return;
                 }
 
-                // Notifies the main window, found by its title, with message 1125, once the
+                // Notifies the main window, found by its title, with its USBState message, once the
                 // firmware has been written.
                 IntPtr hWnd = FileIO.FindWindow(null, "BRIVERIA GT200 Gaming Mouse");
-                FileIO.PostMessage(hWnd, 1125, 0, 100);
+                FileIO.PostMessage(hWnd, MainForm.USBState, 0, 100);
             }
 
 
@@ -568,7 +568,7 @@ namespace MG400.小界面
             if (MouseButtons.Left == e.Button)
             {
                 CommonClass.ReleaseCapture();
-                CommonClass.SendMessage(this.Handle, 0x112, 0xF011, 0);
+                CommonClass.SendMessage(this.Handle, (int)CommonClass.WM.WM_SYSCOMMAND, 0xF011, 0);
             }
         }
 
