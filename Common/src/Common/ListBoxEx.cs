@@ -176,9 +176,9 @@ namespace Common
             // Each item must be a ListBoxItem or the cast throws. Columns are fixed pixels,
             // independent of width: number at 25, image at 68 (17 wide), title at 88, time at 250.
             // Text sits ItemHeight - 20 below the row top, which is 30 at height 50.
-            pe.Graphics.DrawString(((Common.ListBoxItem)this.Items[Index]).Num.ToString(), this.Font,(Brush)redBrush, new PointF(25.0f, rec.Y + (ItemHeight - 20)));
-            pe.Graphics.DrawString(((Common.ListBoxItem)this.Items[Index]).Title, this.Font,(Brush)redBrush, new PointF(88f, rec.Y + (ItemHeight - 20)));
-            pe.Graphics.DrawString(((Common.ListBoxItem)this.Items[Index]).Time.ToString() + "ms", this.Font, (Brush)redBrush, new PointF(250f, rec.Y + (ItemHeight - 20)));
+            pe.Graphics.DrawString(((Common.ListBoxItem)this.Items[Index]).Num.ToString(), this.Font, redBrush, new PointF(25.0f, rec.Y + (ItemHeight - 20)));
+            pe.Graphics.DrawString(((Common.ListBoxItem)this.Items[Index]).Title, this.Font, redBrush, new PointF(88f, rec.Y + (ItemHeight - 20)));
+            pe.Graphics.DrawString(((Common.ListBoxItem)this.Items[Index]).Time.ToString() + "ms", this.Font, redBrush, new PointF(250f, rec.Y + (ItemHeight - 20)));
             if (((Common.ListBoxItem)this.Items[Index]).ItemImage != null)
                 pe.Graphics.DrawImage(((Common.ListBoxItem)this.Items[Index]).ItemImage, 68, rec.Y, 17, rec.Height-3);
             redBrush.Dispose();
@@ -224,7 +224,7 @@ namespace Common
                 }
             }
 
-            if (r.IsMatch(this.txtEdit.Text.ToString()))
+            if (r.IsMatch(this.txtEdit.Text))
             {
                 txtEdit.Visible = false;
             }

@@ -326,14 +326,12 @@ namespace Common
                         // before the loop exits.
                         if (success == false)
                         {
-                            success = false;
                             if (restart == false)
                             {
                                 try
                                 {
-                                    foreach (string s1 in devicePathNameList)
+                                    foreach (string s in devicePathNameList)
                                     {
-                                        var s = s1.ToString();
                                         if (s.IndexOf(Convert.ToString(MOUSEPID, 16)) > -1)
                                         {
                                             if (s.IndexOf("col04") > -1 && s.IndexOf(Convert.ToString(MOUSEPID, 16)) > -1)
@@ -355,7 +353,7 @@ namespace Common
                             ref interfaceData, IntPtr.Zero, 0, ref bytes, IntPtr.Zero);
 
                             //Allocate memory for the buffer that's passed to SetupDiGetDeviceInterfaceDetail.
-                            detailDataBuffer = Marshal.AllocHGlobal((int)bytes);
+                            detailDataBuffer = Marshal.AllocHGlobal(bytes);
 
                             //Store cbSize in the first bytes of the array. 
                             //The number of bytes varies with 32- and 64-bit systems.
@@ -370,13 +368,13 @@ namespace Common
                             var pDevicePathName = new IntPtr(detailDataBuffer.ToInt64() + 4);
 
                             //Get the device path name from the structure.
-                            devicePathName = (Marshal.PtrToStringAuto(pDevicePathName));
+                            devicePathName = Marshal.PtrToStringAuto(pDevicePathName);
                             // Every enumerated path is kept, including paths of non-matching
                             // devices, for the write-path and update scans.
                             devicePathNameList.Add(devicePathName);
                             if (restart == true)
                             {
-                                hidHandle = FileIO.CreateFile(devicePathName, (uint)BaseCommon.EFileAccess.GenericRead, (uint)((int)BaseCommon.EFileShare.Read | (int)BaseCommon.EFileShare.Write), IntPtr.Zero, (uint)BaseCommon.ECreationDisposition.OpenExisting, (uint)BaseCommon.EFileAttributes.Overlapped, 0);
+                                hidHandle = FileIO.CreateFile(devicePathName, (uint)BaseCommon.EFileAccess.GenericRead, (uint)(BaseCommon.EFileShare.Read | BaseCommon.EFileShare.Write), IntPtr.Zero, (uint)BaseCommon.ECreationDisposition.OpenExisting, (uint)BaseCommon.EFileAttributes.Overlapped, 0);
 
                                 if (!(hidHandle.IsInvalid))
                                 {
@@ -447,9 +445,8 @@ namespace Common
                                 // with no leading zeros, anywhere in the path.
                                 try
                                 {
-                                    foreach (string s1 in devicePathNameList)
+                                    foreach (string s in devicePathNameList)
                                     {
-                                        var s = s1.ToString();
                                         if (s.IndexOf(Convert.ToString(MOUSEPID, 16)) > -1)
                                         {
                                             if (s.IndexOf("col04") > -1 && s.IndexOf(Convert.ToString(MOUSEPID, 16)) > -1)
@@ -525,10 +522,10 @@ namespace Common
                         // endthread stays true until readHandle proves valid, so the reader loop
                         // never starts on a failed handle.
                         endthread = true;
-                        readHandle = FileIO.CreateFile(myDevicePathName, (uint)BaseCommon.EFileAccess.GenericRead, (uint)((int)BaseCommon.EFileShare.Read | (int)BaseCommon.EFileShare.Write), IntPtr.Zero, (uint)BaseCommon.ECreationDisposition.OpenExisting, (uint)BaseCommon.EFileAttributes.Overlapped, 0);
+                        readHandle = FileIO.CreateFile(myDevicePathName, (uint)BaseCommon.EFileAccess.GenericRead, (uint)(BaseCommon.EFileShare.Read | BaseCommon.EFileShare.Write), IntPtr.Zero, (uint)BaseCommon.ECreationDisposition.OpenExisting, (uint)BaseCommon.EFileAttributes.Overlapped, 0);
                         // The write handle is opened without the overlapped flag. Writes through
                         // it in SetDataOut therefore block until they finish.
-                        writeHandle = FileIO.CreateFile(myDevicePathOutput, (uint)BaseCommon.EFileAccess.GenericWrite | (uint)BaseCommon.EFileAccess.GenericRead, (uint)((int)BaseCommon.EFileShare.Read | (int)BaseCommon.EFileShare.Write), IntPtr.Zero, (uint)BaseCommon.ECreationDisposition.OpenExisting, 0, 0);
+                        writeHandle = FileIO.CreateFile(myDevicePathOutput, (uint)BaseCommon.EFileAccess.GenericWrite | (uint)BaseCommon.EFileAccess.GenericRead, (uint)(BaseCommon.EFileShare.Read | BaseCommon.EFileShare.Write), IntPtr.Zero, (uint)BaseCommon.ECreationDisposition.OpenExisting, 0, 0);
 
                         if (readHandle.IsInvalid)
                         {
@@ -550,8 +547,7 @@ namespace Common
                             // Marked background so a running reader does not keep the process
                             // alive on exit.
                             myThread.IsBackground = true;
-                            object FormHandle = null;
-                            myThread.Start(FormHandle);
+                            myThread.Start(null);
                         }
                     }
                 }
@@ -562,9 +558,8 @@ namespace Common
                 {
                     if (!isMouseUpdate)
                     {
-                        foreach (string s1 in devicePathNameList)
+                        foreach (string s in devicePathNameList)
                         {
-                            var s = s1.ToString();
                             if (s.IndexOf(Convert.ToString(PID, 16)) > -1)
                             {
                                 if (s.IndexOf(Convert.ToString(VID, 16)) > -1)
@@ -576,9 +571,8 @@ namespace Common
                     }
                     if (!isMouseUpdate)
                     {
-                        foreach (string s1 in devicePathNameList)
+                        foreach (string s in devicePathNameList)
                         {
-                            var s = s1.ToString();
                             if (s.IndexOf(Convert.ToString(BootloaderPID, 16)) > -1)
                             {
                                 if (s.IndexOf(Convert.ToString(BootloaderVID, 16)) > -1)
@@ -705,13 +699,13 @@ namespace Common
                                 // Cleared first so the bytes past a short read are zero rather
                                 // than left from the last report.
                                 Array.Clear(inputBuffer, 0, inputBuffer.Length);
-                                Marshal.Copy(unmanagedPointer, inputBuffer, 0, (int)numberOfBytesRead);
+                                Marshal.Copy(unmanagedPointer, inputBuffer, 0, numberOfBytesRead);
 
                                 // Only reports whose first byte is 4 are handled. All others are
                                 // dropped.
                                 if (inputBuffer[0] == 4)
                                 {
-                                    #region "Step 4:判断结果进行相应操作  未解压"
+                                    #region "判断结果进行相应操作  未解压"
 
                                     #region "处理操作完成的状态----消息"
                                     // Byte 3 is the command code. For 0xAA, byte 4 selects the
@@ -760,8 +754,8 @@ namespace Common
                                             FileIO.PostMessage(frmMainHandle, USBState, 106, CurDPILevel);
                                             break;
                                         case 0x09:
-                                            Byte checksum = (Byte)(Convert.ToByte((inputBuffer[1] & 0xF0) >> 4));
-                                            Byte checksumTemp = (Byte)(Convert.ToByte(inputBuffer[1] & 0xF));
+                                            Byte checksum = Convert.ToByte((inputBuffer[1] & 0xF0) >> 4);
+                                            Byte checksumTemp = Convert.ToByte(inputBuffer[1] & 0xF);
                                             // Only the low four bits of byte 1 are compared with
                                             // CheckSum.
                                             if (checksumTemp != (CheckSum & 0xF))
@@ -795,7 +789,7 @@ namespace Common
                                             break;
                                     }
                                     #endregion
-                                    #region "Step 5:查询结果到变量中 的同时列出消息"
+                                    #region "查询结果到变量中 的同时列出消息"
                                     #region "Apply---Value Work"
 
                                     // A second switch on the same command byte. Codes 0x03 and

@@ -74,7 +74,7 @@ namespace Common
             vRectangle.Height -= 5;
             // The fill width scales with Value/Maximum. For example, Width 200 gives 201, and
             // Value 50 of 100 gives 100 - 4 = 96, which is drawn 104 wide from x = 1.
-            vRectangle.Width = (int)((double)vRectangle.Width * ((double)Value / (double)Maximum)) - 4;
+            vRectangle.Width = (int)(vRectangle.Width * ((double)Value / Maximum)) - 4;
             breush = new SolidBrush(_color);
             e.Graphics.FillRectangle(breush, 1, 2, vRectangle.Width + 8, vRectangle.Height);
             breush.Dispose();

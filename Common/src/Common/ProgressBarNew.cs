@@ -89,7 +89,7 @@ namespace Common
                     e.Graphics.DrawRectangle(pen, rec1);
             }
 
-            rec.Width = (int)(rec.Width * (Convert.ToDouble(Value) / Convert.ToDouble(Maximum))) - 4;
+            rec.Width = (int)(rec.Width * ((double)Value / Maximum)) - 4;
             br = new SolidBrush(Color.FromArgb(128, Color.Red));
             e.Graphics.FillRectangle(br, 1, 2, rec.Width + 8, rec.Height);
             br.Dispose();

@@ -33,69 +33,69 @@ namespace Common
             switch (tag)
             {
                 case "TotalDowm":
-                    byteOut[0] = (byte)(0);
-                    byteOut[1] = (byte)(6);
-                    byteOut[2] = (byte)(hook_Reply);
+                    byteOut[0] = 0;
+                    byteOut[1] = 6;
+                    byteOut[2] = hook_Reply;
                     // Casting int to byte keeps the low 8 bits, so a G_Number of 256 is sent as 0.
                     byteOut[3] =(byte)G_Number;
                     byteOut[4] =(byte)Mode;
                     // CommonSum goes high byte first: 300 gives 0x01 then 0x2C. Bits above 16 are
                     // dropped. This command needs byteOut of at least 7 bytes.
                     byteOut[5] = (byte)(CommonSum >> 8);
-                    byteOut[6] = (byte)(CommonSum);
+                    byteOut[6] = (byte)CommonSum;
                     break;
                 case "DowmCmd":
-                    byteOut[0] = (byte)(0);
-                    byteOut[1] = (byte)(6);
-                    byteOut[2] = (byte)(1);
+                    byteOut[0] = 0;
+                    byteOut[1] = 6;
+                    byteOut[2] = 1;
                     byteOut[3] =(byte)G_Number;
                     byteOut[4] = (byte)Mode;
                     break;
                 case "EndCmd":
-                    byteOut[0] = (byte)0;
-                    byteOut[1] = (byte)6;
-                    byteOut[2] = (byte)1;
+                    byteOut[0] = 0;
+                    byteOut[1] = 6;
+                    byteOut[2] = 1;
                     // Sends 255 where the other commands put G_Number.
-                    byteOut[3] = (byte)255;
+                    byteOut[3] = 255;
                     byteOut[4] = (byte)Mode;
-                    byteOut[5] = (byte)(0);
+                    byteOut[5] = 0;
                     break;
                 case "ClearAll":
-                    byteOut[0] =(byte)(0);
-                    byteOut[1] = (byte)(6);
-                    byteOut[2] = (byte)(ClearAll);
-                    byteOut[3] =(byte)(0);
-                    byteOut[4] = (byte)(0);
-                    byteOut[5] = (byte)(0);
+                    byteOut[0] = 0;
+                    byteOut[1] = 6;
+                    byteOut[2] = ClearAll;
+                    byteOut[3] = 0;
+                    byteOut[4] = 0;
+                    byteOut[5] = 0;
                     break;
                 case "ClearGKey":
-                    byteOut[0] = (byte)(0);
-                    byteOut[1] = (byte)(6);
-                    byteOut[2] = (byte)(ClearG);
+                    byteOut[0] = 0;
+                    byteOut[1] = 6;
+                    byteOut[2] = ClearG;
                     byteOut[3] = (byte)G_Number;
                     byteOut[4] =(byte)Mode;
-                    byteOut[5] = (byte)(0);
+                    byteOut[5] = 0;
                     break;
                 case "SetMode":
-                    byteOut[0] = (byte)(0);
-                    byteOut[1] = (byte)(6);
-                    byteOut[2] = (byte)(KeyBardMode);
+                    byteOut[0] = 0;
+                    byteOut[1] = 6;
+                    byteOut[2] = KeyBardMode;
                     byteOut[3] = (byte)SetType;
                     byteOut[4] = (byte)Mode;
-                    byteOut[5] = (byte)(0);
+                    byteOut[5] = 0;
                     break;
                 // Writes bytes 0 to 3 only; bytes 4 onward keep what the caller left there.
                 case "AutoCheck":
-                     byteOut[0] =  (byte)(0);
-                    byteOut[1] =  (byte)(6);
-                    byteOut[2] =  (byte)(AutoCheck);
-                    byteOut[3] =  (byte)(AutoCheckType);
+                     byteOut[0] = 0;
+                    byteOut[1] = 6;
+                    byteOut[2] = AutoCheck;
+                    byteOut[3] = AutoCheckType;
                    
                     break;
                 case "FLASHSelect":
-                    byteOut[0] = (byte)(0);
-                    byteOut[1] = (byte)(6);
-                    byteOut[2] = (byte)(FLASH);
+                    byteOut[0] = 0;
+                    byteOut[1] = 6;
+                    byteOut[2] = FLASH;
                     byteOut[3] = R_Select;
                     byteOut[4] = (byte)G_Number;
                     byteOut[5] = (byte)Mode;
@@ -103,22 +103,22 @@ namespace Common
                 case "MouseToHook":
                     // Unlike the other commands, byte 0 is 6 rather than 0, and eight bytes are
                     // written, so byteOut needs a length of 8 or more.
-                    byteOut[0] = (byte)6;
-                    byteOut[1] = (byte)MouseDevice;
+                    byteOut[0] = 6;
+                    byteOut[1] = MouseDevice;
                     byteOut[2] = (byte)Mode;
-                    byteOut[3] = (byte)DeviceType;
-                    byteOut[4] = (byte)MouseIndex;
-                    byteOut[5] = (byte)0;
-                    byteOut[6] = (byte)0;
-        byteOut[7] = (byte)0;
+                    byteOut[3] = DeviceType;
+                    byteOut[4] = MouseIndex;
+                    byteOut[5] = 0;
+                    byteOut[6] = 0;
+        byteOut[7] = 0;
                     break;
                 case "ChfaCmd":
-                    byteOut[0] = (byte)(0);
-                    byteOut[1] = (byte)(6);
-                    byteOut[2] = (byte)(20);
-                    byteOut[3] = (byte)(1);
+                    byteOut[0] = 0;
+                    byteOut[1] = 6;
+                    byteOut[2] = 20;
+                    byteOut[3] = 1;
                     byteOut[4] = (byte)G_Number;
-                    byteOut[5] = (byte)(Mode);
+                    byteOut[5] = (byte)Mode;
                     break;
 
             }

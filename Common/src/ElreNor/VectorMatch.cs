@@ -36,7 +36,7 @@ namespace ElreNor
         //								vector (dot product of itself).	*/
         public static float ccpLengthSQ (PointF v)
         {
-            return (float)ccpDot(v, v);
+            return ccpDot(v, v);
         }
 
         //public:static method /** @returns the length of a vector.		*/
