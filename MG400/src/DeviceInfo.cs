@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using System.Text;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
 using Common;
@@ -36,7 +35,6 @@ namespace MG400
         public static void InitFile()
         {
             MyXML _xml = new MyXML();
-            StringBuilder StrPath = new StringBuilder(_xml.LanFolderDir);
             // On a high system version the language files are copied into the user folder only
             // when it doesn't exist yet, so later changes to the install folder are not copied
             // again.
@@ -46,7 +44,7 @@ namespace MG400
                 if (!System.IO.Directory.Exists(usrFolderPath))
                 {
                     System.IO.Directory.CreateDirectory(usrFolderPath);
-                    _xml.CopyFolder(StrPath.ToString(), usrFolderPath);
+                    _xml.CopyFolder(_xml.LanFolderDir, usrFolderPath);
                 }
                 m_sLanFolderDir = _xml.UserLanFolderDir;
             }

@@ -343,9 +343,7 @@ namespace MG400.小界面
             object[] objs = new object[100];
             for (int i = 1; i <= 100; i++)
             {
-                object item = new object();
-                item = (i * 10).ToString() + "ms";
-                objs[i - 1] = item;
+                objs[i - 1] = (i * 10).ToString() + "ms";
 
             }
             this.myComboBoxtime.Items.AddRange(objs);
@@ -357,11 +355,9 @@ namespace MG400.小界面
         /// </summary>
         public void LoadSpecialKey()
         {
-            int keys;
             foreach (int key in SpecialKeyArr)
             {
-                keys = key;
-                SpecialKey.Add(keys);
+                SpecialKey.Add(key);
             }
         }
         /// <summary>  
@@ -487,7 +483,7 @@ namespace MG400.小界面
                     // Ticks are 100 ns units, so dividing by 10000 gives milliseconds. For
                     // example, a 2.5 s gap is 25,000,000 ticks, which gives 2500 ms. The result is
                     // capped at 60000 (one minute).
-                    long sleeptime = Convert.ToInt64(DateTime.Now.Ticks - startTime.Ticks) / 10000;
+                    long sleeptime = (DateTime.Now.Ticks - startTime.Ticks) / 10000;
                     if (sleeptime > 60000) //最大一分钟
                         sleeptime = 60000;
                     // A zero or negative gap, for example two events inside one tick or a clock
@@ -546,7 +542,7 @@ namespace MG400.小界面
                 // Taking the key out of datakey lets its next press be recorded. If the key is not
                 // listed, Find returns 0 and nothing matching is removed.
                 datakey.Remove(datakey.Find(var => var == _findHidBll._Cmd.m.vkCode));
-                long sleeptime = Convert.ToInt64(DateTime.Now.Ticks - startTime.Ticks) / 10000;
+                long sleeptime = (DateTime.Now.Ticks - startTime.Ticks) / 10000;
                 if (sleeptime > 60000) //最大一分钟
                     sleeptime = 60000;
                 if (!(sleeptime > 0))
@@ -609,8 +605,7 @@ namespace MG400.小界面
 
                 // txtTime must hold an integer followed by exactly two characters, as in "12ms"
                 // (giving 12). Any other text makes Convert.ToInt32 throw.
-                int time = Convert.ToInt32(txtTime.Text.Substring(0, txtTime.Text.Length - 2));
-                sleepTime = time;
+                sleepTime = Convert.ToInt32(txtTime.Text.Substring(0, txtTime.Text.Length - 2));
             }
             if (Index <= 0)
             {
@@ -813,15 +808,13 @@ namespace MG400.小界面
             value.cmdID = (Int32)ActionID.MACRO;
             value.cmdMode =(int)HIDKey.ACT_MACRO;
             value.cmdName = cmdKey.HookName;
-            int index = MouseIndex;
                 value.cmdMouse = defaultMouseName;
-                value.cmdMouseIndex = index;
+                value.cmdMouseIndex = MouseIndex;
             value.cmdEvent = isKeyPress ? 1 : 0;
             if (!isSpeed)
             {
 
-                int time = Convert.ToInt32(txtTime.Text.Substring(0, txtTime.Text.Length - 2));
-                cmdKey.sleeptime = time;
+                cmdKey.sleeptime = Convert.ToInt32(txtTime.Text.Substring(0, txtTime.Text.Length - 2));
             }
             value.cmdSleep = cmdKey.sleeptime;
             if (SpecialKey.Exists(temp => temp == keyCode))
@@ -879,18 +872,17 @@ namespace MG400.小界面
             // subtract 19 (49 becomes 30, 57 becomes 38), and 112..123 subtract 54 (112 becomes
             // 58, 123 becomes 69).
             byte b = 0;
-            Int32 K = 0;
             if (tem <= 90 && tem >= 65)
             {
-                return b = Convert.ToByte(tem - 61);
+                return tem - 61;
             }
             else if (tem <= 57 && tem >= 49)
             {
-                return b = Convert.ToByte(tem - 19);
+                return tem - 19;
             }
             else if (tem <= 123 && tem >= 112)
             {
-                return b = Convert.ToByte(tem - 54);
+                return tem - 54;
             }
             else
             {
@@ -949,9 +941,7 @@ namespace MG400.小界面
                     case 0xBF: b = 56; break;
                     default: break;
                 }
-                // K starts at 0, so this only widens b to an int.
-                K |= b;
-                return K;
+                return b;
             }
         }
 
@@ -1078,15 +1068,13 @@ namespace MG400.小界面
                     {
                         ListBoxItem s = new ListBoxItem();
                         s.ItemImage = Resources.HongUp1;
-                        int flag = value.cmdType;
                         // cmdType 1 is a mouse command, whose cmdKeyCode picks the label. Type 2
                         // is a key decoded with Dekey, and type 3 a modifier decoded with
                         // DeKeyCode.
-                        switch (flag)
+                        switch (value.cmdType)
                         {
                             case 1:
-                                flag = value.cmdKeyCode;
-                                switch (flag)
+                                switch (value.cmdKeyCode)
                                 {
                                     case 1:
                                         s.Title = MainForm.CurrentLanList[37];
@@ -1146,12 +1134,10 @@ namespace MG400.小界面
                         ListBoxItem s = new ListBoxItem();
                         s.ItemImage = Resources.HongDown1;
 
-                        int flag = value.cmdType;
-                        switch (flag)
+                        switch (value.cmdType)
                         {
                             case 1:
-                                flag = value.cmdKeyCode;
-                                switch (flag)
+                                switch (value.cmdKeyCode)
                                 {
                                     case 1:
                                         s.Title = MainForm.CurrentLanList[37];
@@ -1270,18 +1256,17 @@ namespace MG400.小界面
             // Inverse of mapkey. 4..29 add 61, 30..38 add 19, and 58..69 add 54. For example, 4
             // becomes 65, and 65 displays as "A" through ValueToKey. Unlisted codes give 0.
             byte b = 0;
-            Int32 K = 0;
             if (tem <= 29 && tem >= 4)
             {
-                return b = Convert.ToByte(tem + 61);
+                return tem + 61;
             }
             else if (tem <= 38 && tem >= 30)
             {
-                return b = Convert.ToByte(tem + 19);
+                return tem + 19;
             }
             else if (tem <= 69 && tem >= 58)
             {
-                return b = Convert.ToByte(tem + 54);
+                return tem + 54;
             }
             else
             {
@@ -1339,8 +1324,7 @@ namespace MG400.小界面
                     case 72: b = 0x13; break;
                     default: break;
                 }
-                K |= b;
-                return K;
+                return b;
             }
         }
         #endregion
@@ -1356,8 +1340,6 @@ namespace MG400.小界面
             {
 
                 string path = string.Empty;
-                string fileName = string.Empty;
-                string FileNameWithoutExtension = string.Empty;
 
                 SaveFileDialog sf = new SaveFileDialog();
                 sf.FileName = null;
@@ -1366,8 +1348,6 @@ namespace MG400.小界面
                 if (sf.ShowDialog() == DialogResult.OK)
                 {
                     path = sf.FileName;
-                    fileName = Path.GetFileName(path);
-                    FileNameWithoutExtension = Path.GetFileNameWithoutExtension(path);
                     MyXML.OutMacro(path, (this.listMacroName.SelectedItem as ListBoxItem).Title, cmdList);
                 }
             }
@@ -1385,7 +1365,6 @@ namespace MG400.小界面
                 Index = 0;
                 int temp = 0;
                 string path = string.Empty;
-                string fileName = string.Empty;
                 string FileNameWithoutExtension = string.Empty;
 
                 OpenFileDialog FileP = new OpenFileDialog();
@@ -1399,7 +1378,6 @@ namespace MG400.小界面
                     isTimeMoved = true;
                     this.listBoxExx1.Items.Clear();
                     path = FileP.FileName;
-                    fileName = Path.GetFileName(path);
                     FileNameWithoutExtension = Path.GetFileNameWithoutExtension(path);
                     bool isTitle = false;
                     if (MyXML.isXMl(path, "//MyHooks") == false)
@@ -1431,12 +1409,10 @@ namespace MG400.小界面
                                     ListBoxItem s = new ListBoxItem();
                                     s.ItemImage = Resources.HongUp1;
 
-                                    int flag = value.cmdType;
-                                    switch (flag)
+                                    switch (value.cmdType)
                                     {
                                         case 1:
-                                            flag = value.cmdKeyCode;
-                                            switch (flag)
+                                            switch (value.cmdKeyCode)
                                             {
                                                 case 1:
                                                     s.Title = MainForm.CurrentLanList[37];
@@ -1493,12 +1469,10 @@ namespace MG400.小界面
                                 {
                                     ListBoxItem s = new ListBoxItem();
                                     s.ItemImage = Resources.HongDown1;
-                                    int flag = value.cmdType;
-                                    switch (flag)
+                                    switch (value.cmdType)
                                     {
                                         case 1:
-                                            flag = value.cmdKeyCode;
-                                            switch (flag)
+                                            switch (value.cmdKeyCode)
                                             {
                                                 case 1:
                                                     s.Title = MainForm.CurrentLanList[37];
@@ -1683,7 +1657,7 @@ namespace MG400.小界面
                     // written to the last added row before mouse events are added.
                     if ((listBoxExx1.Items[this.listBoxExx1.SelectedIndex] as ListBoxItem).Time == 0)
                     {
-                        long sleeptime = Convert.ToInt64(DateTime.Now.Ticks - startTime.Ticks) / 10000;
+                        long sleeptime = (DateTime.Now.Ticks - startTime.Ticks) / 10000;
                         if (sleeptime > 60000) //最大一分钟
                             sleeptime = 60000;
                         if (!(sleeptime > 0))
@@ -1691,8 +1665,7 @@ namespace MG400.小界面
                         if (!isSpeed)
                         {
 
-                            int time = Convert.ToInt32(txtTime.Text.Substring(0, txtTime.Text.Length - 2));
-                            sleeptime = time;
+                            sleeptime = Convert.ToInt32(txtTime.Text.Substring(0, txtTime.Text.Length - 2));
                         }
                         (listBoxExx1.Items[Index - 1] as ListBoxItem).Time = (int)sleeptime;
                         startTime = DateTime.Now;
@@ -1754,7 +1727,7 @@ namespace MG400.小界面
                         CmdKeyboardEntity cmd = new CmdKeyboardEntity();
                         cmd.cmdType = 1;
                         cmd.cmdIndex = EventCount - 1;
-                        long sleeptime = Convert.ToInt64(DateTime.Now.Ticks - startTime.Ticks) / 10000;
+                        long sleeptime = (DateTime.Now.Ticks - startTime.Ticks) / 10000;
                         if (sleeptime > 60000) //最大一分钟
                             sleeptime = 60000;
                         if (!(sleeptime > 0))
@@ -1764,8 +1737,7 @@ namespace MG400.小界面
                         if (!isSpeed)
                         {
 
-                            int time = Convert.ToInt32(txtTime.Text.Substring(0, txtTime.Text.Length - 2));
-                            sleeptime = time;
+                            sleeptime = Convert.ToInt32(txtTime.Text.Substring(0, txtTime.Text.Length - 2));
                         }
                         cmd.cmdSleep = (int)sleeptime;
                         switch (e.Clicks)
@@ -1839,7 +1811,7 @@ namespace MG400.小界面
                         CmdKeyboardEntity cmd2 = new CmdKeyboardEntity();
                         cmd2.cmdType = 1;
                         cmd2.cmdIndex = EventCount - 1;
-                        long sleeptime2 = Convert.ToInt64(DateTime.Now.Ticks - startTime.Ticks) / 10000;
+                        long sleeptime2 = (DateTime.Now.Ticks - startTime.Ticks) / 10000;
                         if (sleeptime2 > 60000) //最大一分钟
                             sleeptime2 = 60000;
                         if (!(sleeptime2 > 0))
@@ -1847,8 +1819,7 @@ namespace MG400.小界面
                         if (!isSpeed)
                         {
 
-                            int time = Convert.ToInt32(txtTime.Text.Substring(0, txtTime.Text.Length - 2));
-                            sleeptime2 = time;
+                            sleeptime2 = Convert.ToInt32(txtTime.Text.Substring(0, txtTime.Text.Length - 2));
                         }
                         cmd2.cmdSleep = (int)sleeptime2;
                         switch (e.Clicks)
@@ -1923,7 +1894,7 @@ namespace MG400.小界面
                                 // the up image. Code 8 below is MOUSE_HROLL, also with cmdEvent 1,
                                 // shown with the down image.
                                 case 7:
-                                    long sleeptime3 = Convert.ToInt64(DateTime.Now.Ticks - startTime.Ticks) / 10000;
+                                    long sleeptime3 = (DateTime.Now.Ticks - startTime.Ticks) / 10000;
                                     if (sleeptime3 > 60000) //最大一分钟
                                         sleeptime3 = 60000;
                                     if (!(sleeptime3 > 0))
@@ -1936,8 +1907,7 @@ namespace MG400.小界面
                                     if (!isSpeed)
                                     {
 
-                                        int time = Convert.ToInt32(txtTime.Text.Substring(0, txtTime.Text.Length - 2));
-                                        sleeptime3 = time;
+                                        sleeptime3 = Convert.ToInt32(txtTime.Text.Substring(0, txtTime.Text.Length - 2));
                                     }
                                     cmd3.cmdEvent = 1;
                                     cmd3.cmdSleep = (int)sleeptime3;
@@ -1977,7 +1947,7 @@ namespace MG400.小界面
                                     ii++;
                                     break;
                                 case 8:
-                                    long sleeptime4 = Convert.ToInt64(DateTime.Now.Ticks - startTime.Ticks) / 10000;
+                                    long sleeptime4 = (DateTime.Now.Ticks - startTime.Ticks) / 10000;
                                     if (sleeptime4 > 60000) //最大一分钟
                                         sleeptime4 = 60000;
                                     if (!(sleeptime4 > 0))
@@ -1989,8 +1959,7 @@ namespace MG400.小界面
                                     if (!isSpeed)
                                     {
 
-                                        int time = Convert.ToInt32(txtTime.Text.Substring(0, txtTime.Text.Length - 2));
-                                        sleeptime4 = time;
+                                        sleeptime4 = Convert.ToInt32(txtTime.Text.Substring(0, txtTime.Text.Length - 2));
                                     }
                                     cmd4.cmdEvent = 1;
                                     cmd4.cmdSleep = (int)sleeptime4;
@@ -2039,7 +2008,7 @@ namespace MG400.小界面
                         CmdKeyboardEntity cmd5 = new CmdKeyboardEntity();
                         cmd5.cmdIndex = EventCount - 1;
                         cmd5.cmdType = 1;
-                        long sleeptime5 = Convert.ToInt64(DateTime.Now.Ticks - startTime.Ticks) / 10000;
+                        long sleeptime5 = (DateTime.Now.Ticks - startTime.Ticks) / 10000;
                         if (sleeptime5 > 60000) //最大一分钟
                             sleeptime5 = 60000;
                         if (!(sleeptime5 > 0))
@@ -2047,8 +2016,7 @@ namespace MG400.小界面
                         if (!isSpeed)
                         {
 
-                            int time = Convert.ToInt32(txtTime.Text.Substring(0, txtTime.Text.Length - 2));
-                            sleeptime5 = time;
+                            sleeptime5 = Convert.ToInt32(txtTime.Text.Substring(0, txtTime.Text.Length - 2));
                         }
                         cmd5.cmdSleep = (int)sleeptime5;
                         switch (e.Clicks)
@@ -2205,8 +2173,7 @@ namespace MG400.小界面
                 Key = cmdList[i] as CmdKeyboardEntity;
                 Key.cmdIndex = i;
                 Key.cmdEventNumber = i;
-                (((ListBoxItem)this.listBoxExx1.Items[i]))
-                    .Num = (Key.cmdIndex + 1);
+                ((ListBoxItem)this.listBoxExx1.Items[i]).Num = Key.cmdIndex + 1;
             }
         }
 
@@ -2517,12 +2484,6 @@ namespace MG400.小界面
                 {
                     cmdList.Add(item);
                 }
-                List<string> NameList = new List<string>();
-                foreach (ListBoxItem item in listMacroName.Items)
-                {
-                    NameList.Add(item.Title);
-                }
-
                 string Temp = SetNewProFileName();
                 ListBoxItem Lbi = new ListBoxItem();
                 Lbi.Title = Temp;

@@ -278,10 +278,10 @@ namespace MG400.小界面
             this.Show();
             btnUp.Enabled = false;
             fName = dldFilePath;
-            Thread thead = new Thread(new ThreadStart(FindDevice));
+            Thread thread = new Thread(new ThreadStart(FindDevice));
             // A background thread does not keep the program running once it is closed.
-            thead.IsBackground = true;
-            thead.Start();
+            thread.IsBackground = true;
+            thread.Start();
             btnUp.Enabled = false;
             picDonw.Visible = true;
             labFW.Visible = false;
@@ -291,7 +291,7 @@ namespace MG400.小界面
         private void btnUp_MouseUp(object sender, MouseEventArgs e)
         {
             FOpenDlg.Filter = "(*.dld)|*.dld";
-            FOpenDlg.InitialDirectory = System.Windows.Forms.Application.StartupPath.ToString();
+            FOpenDlg.InitialDirectory = System.Windows.Forms.Application.StartupPath;
             if (FOpenDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 labMouseUpdaeStrut.Visible = true;
@@ -460,11 +460,7 @@ namespace MG400.小界面
             {
                 HexPro.Value += Index;
 
-                float _value = 100.0f / HexPro.Maximum;
-                float _value1 = HexPro.Value * _value;
-                Int32 _value2 = Convert.ToInt16(_value1);
-                string str = _value2 + "%";
-                Debug.WriteLine(str);
+                Debug.WriteLine(Convert.ToInt16(HexPro.Value * (100.0f / HexPro.Maximum)) + "%");
             }
 
         }
@@ -509,15 +505,13 @@ namespace MG400.小界面
                 // Searches both lists for VID 0x04B4/PID 0xE006 first and falls back to VID
                 // 0x1A81/PID 0x2226. If both a CyUSB and a HID match exist, the CyUSB block runs
                 // last, so its Bootloader and path win.
-                if (_cyDevices.Count > 0) _cyDevice = _cyDevices[Convert.ToInt32("0x04b4", 16), Convert.ToInt32("0xe006", 16)] as CyUSBDevice;
-                if (_hidDevices.Count > 0) _hidDevice = _hidDevices[Convert.ToInt32("0x04b4", 16), Convert.ToInt32("0xe006", 16)] as CyHidDevice;
+                if (_cyDevices.Count > 0) _cyDevice = _cyDevices[0x04B4, 0xE006] as CyUSBDevice;
+                if (_hidDevices.Count > 0) _hidDevice = _hidDevices[0x04B4, 0xE006] as CyHidDevice;
 
-                if (_cyDevice == null) _cyDevice = _cyDevices[Convert.ToInt32("0x1A81", 16), Convert.ToInt32("0x2226", 16)] as CyUSBDevice;
+                if (_cyDevice == null) _cyDevice = _cyDevices[0x1A81, 0x2226] as CyUSBDevice;
                 if (_hidDevice == null)
                 {
-                    int vid = Convert.ToInt32("0x1A81", 16);
-                    int pid = Convert.ToInt32("0x2226", 16);
-                    _hidDevice = _hidDevices[vid, pid] as CyHidDevice;
+                    _hidDevice = _hidDevices[0x1A81, 0x2226] as CyHidDevice;
 
                     // HID devices are present but none match, so both lists are rebuilt with the
                     // same PnP callbacks to refresh them.
