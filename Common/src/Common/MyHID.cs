@@ -130,7 +130,7 @@ namespace Common
         //Connection status
         private bool isConnect = false;
         public Byte[] _dpidata = new Byte[5];
-        public bool Decvice = false;
+        public bool DeviceFound = false;
         IntPtr _frmMainHandle;
 
         /// <summary>
@@ -168,18 +168,18 @@ namespace Common
             {
                 isMouseUpdate = false;                
                 // Config values are hex strings, so "1A2B" parses to 6699. A missing key throws on
-                // ToString and is swallowed, leaving Decvice at its previous value.
+                // ToString and is swallowed, leaving DeviceFound at its previous value.
                 VID = Convert.ToInt32(ConfigurationManager.AppSettings["TK500UPDATEVID"].ToString(), 16);
                 PID = Convert.ToInt32(ConfigurationManager.AppSettings["TK500UPDATEPID"].ToString(), 16);
                 BootloaderVID = Convert.ToInt32(ConfigurationManager.AppSettings["BootLoaderVID"].ToString(), 16);
                 BootloaderPID = Convert.ToInt32(ConfigurationManager.AppSettings["BootLoaderPID"].ToString(), 16);
                 MOUSEVID = Convert.ToInt32(ConfigurationManager.AppSettings["GT200VID"].ToString(), 16);
                 MOUSEPID = Convert.ToInt32(ConfigurationManager.AppSettings["GT200PID"].ToString(), 16);
-                // While openfw is set no search runs, and the previous Decvice is returned.
-                if (!openfw) Decvice = FindHID(MOUSEVID, MOUSEPID);
+                // While openfw is set no search runs, and the previous DeviceFound is returned.
+                if (!openfw) DeviceFound = FindHID(MOUSEVID, MOUSEPID);
             }
             catch (Exception) { }
-            return Decvice;
+            return DeviceFound;
         }
 
         //This routine searches the devices for the MyHid.

@@ -16,12 +16,12 @@ namespace MG400.小界面
     /// </summary>
     public class LightColor : Form
     {
-        private MainForm _myMousLight;
+        private MainForm _main;
         private Point _point1;
         private Point _point2;
         private int lightvalue = 0;
         private int lightOpenvalue = 0;
-        private int ligthspeed = 0;
+        private int lightspeed = 0;
         private int lightwheel = 0;
         private Label label1;
         private Label labMode;
@@ -38,10 +38,10 @@ namespace MG400.小界面
         private Label labTitle;
         private System.ComponentModel.IContainer components = null;
 
-        public LightColor(MainForm _light)
+        public LightColor(MainForm main)
         {
             InitializeComponent();
-            _myMousLight = _light;
+            _main = main;
         }
 
         private void mycomlight_SelectedIndexChanged(object sender, EventArgs e)
@@ -270,16 +270,16 @@ namespace MG400.小界面
             {
                 // Index 0 gives speed 0. The other indices map in reverse: 1→3, 2→2, 3→1.
                 case 0:
-                    ligthspeed = 0;
+                    lightspeed = 0;
                     break;
                 case 1:
-                    ligthspeed = 3;
+                    lightspeed = 3;
                     break;
                 case 2:
-                    ligthspeed = 2;
+                    lightspeed = 2;
                     break;
                 case 3:
-                    ligthspeed = 1;
+                    lightspeed = 1;
                     break;
             }
         }
@@ -318,13 +318,13 @@ namespace MG400.小界面
             switch (mycomled2.SelectedIndex)
             {
                 case 0:
-                    ligthspeed = 3;
+                    lightspeed = 3;
                     break;
                 case 1:
-                    ligthspeed = 2;
+                    lightspeed = 2;
                     break;
                 case 2:
-                    ligthspeed = 1;
+                    lightspeed = 1;
                     break;
             }
         }
@@ -348,27 +348,27 @@ namespace MG400.小界面
                 lightvalue = 8;
             }
 
-            _myMousLight.LightColorCmd.Byte4 = (byte)lightvalue;
-            _myMousLight.LightColorCmd.Byte5 = (byte)lightOpenvalue;
-            _myMousLight.LightColorCmd.Byte6 = (byte)lightwheel;
-            _myMousLight.LightColorCmd.Byte7 = (byte)ligthspeed;
+            _main.LightColorCmd.Byte4 = (byte)lightvalue;
+            _main.LightColorCmd.Byte5 = (byte)lightOpenvalue;
+            _main.LightColorCmd.Byte6 = (byte)lightwheel;
+            _main.LightColorCmd.Byte7 = (byte)lightspeed;
             // The list keeps three entries in a fixed order: [0] mode or 8 for off, [1] wheel, [2]
             // speed. LightColor_Load reads them back by these positions. lightOpenvalue is sent
             // but not stored.
             DeviceInfo._HID.myLight.Clear();
             DeviceInfo._HID.myLight.Add(lightvalue);
             DeviceInfo._HID.myLight.Add(lightwheel);
-            DeviceInfo._HID.myLight.Add(ligthspeed);
+            DeviceInfo._HID.myLight.Add(lightspeed);
             // Packet layout: three fixed header bytes, then mode, off flag, wheel and speed in
             // bytes 3 to 6. Byte 7 stays 0.
             byte[] data = new byte[8];
             data[0] = 0x06;
             data[1] = 0xcd;
             data[2] = 0x08;
-            data[3] = _myMousLight.LightColorCmd.Byte4;
-            data[4] = _myMousLight.LightColorCmd.Byte5;
-            data[5] = _myMousLight.LightColorCmd.Byte6;
-            data[6] = _myMousLight.LightColorCmd.Byte7;
+            data[3] = _main.LightColorCmd.Byte4;
+            data[4] = _main.LightColorCmd.Byte5;
+            data[5] = _main.LightColorCmd.Byte6;
+            data[6] = _main.LightColorCmd.Byte7;
             bool _revLight = DeviceInfo._HID.SetDataOut(data,false);
             MessageBoxEx msg = new MessageBoxEx(_revLight);
             msg.ShowDialog();

@@ -25,9 +25,9 @@ namespace MG400.小界面
     public class MacroEditor : Form
     {
         /// <summary>
-        /// true appends events while recording; false inserts them at ii.
+        /// true appends events while recording; false inserts them at insertIndex.
         /// </summary>
-        public bool isDonw;
+        public bool isAppend;
         //宏状态
         public int statusAction = 2;
         /// <summary>
@@ -40,14 +40,14 @@ namespace MG400.小界面
         public bool isSpeed;
         public string defaultMouseName;
         public int MouseIndex;
-        public ListBoxItem ChangeNemeItem;
-        public ChangeMacroName changname;
+        public ListBoxItem ChangeNameItem;
+        public ChangeMacroName changeName;
         private IContainer components = null;
         #region 鼠标钩子
         private Common.Class.Hook _hook;
         private bool isKeyPress;
         private bool IsStart;
-        private bool isSCORLL;
+        private bool isScroll;
         #endregion
 
         ///记录变化状态
@@ -78,7 +78,7 @@ namespace MG400.小界面
         /// <summary>
         /// Insert position in both lists, set from the clicked row.
         /// </summary>
-        private int ii = 0;
+        private int insertIndex = 0;
         private int num = 0;
         /// <summary>
         /// True while cmdList's delays are in their stored form, as loaded or saved, so that
@@ -301,26 +301,26 @@ namespace MG400.小界面
             // written under the new name.
             if (listMacroName.SelectedItem != null)
             {
-                ChangeNemeItem = listMacroName.SelectedItem as ListBoxItem;
-                if (listMacroName.Items[listMacroName.SelectedIndex] == ChangeNemeItem)
+                ChangeNameItem = listMacroName.SelectedItem as ListBoxItem;
+                if (listMacroName.Items[listMacroName.SelectedIndex] == ChangeNameItem)
                 {
-                    changname = new ChangeMacroName(ChangeNemeItem);
-                    changname.ShowDialog();
+                    changeName = new ChangeMacroName(ChangeNameItem);
+                    changeName.ShowDialog();
 
-                    if (changname.DialogResult == DialogResult.OK)
+                    if (changeName.DialogResult == DialogResult.OK)
                     {
-                        bool isKeep = DeviceInfo.MacroName.Exists(var => var == changname.nametext);
+                        bool isKeep = DeviceInfo.MacroName.Exists(var => var == changeName.nametext);
                         if (!isKeep)
                         {
 
                             //更改ini文件中的details文件名，cmds改变
-                            string oldName = ChangeNemeItem.Title;
-                            string newName = changname.nametext;
-                            MyXML.DeleteHook(MainForm.m_sCurConfigFile, ChangeNemeItem.Title);
-                            ChangeNemeItem.Title = changname.nametext;
+                            string oldName = ChangeNameItem.Title;
+                            string newName = changeName.nametext;
+                            MyXML.DeleteHook(MainForm.m_sCurConfigFile, ChangeNameItem.Title);
+                            ChangeNameItem.Title = changeName.nametext;
 
                             //把新命名写入xml
-                            MyXML.WriteHook(MainForm.m_sCurConfigFile, ChangeNemeItem.Title, cmdList);
+                            MyXML.WriteHook(MainForm.m_sCurConfigFile, ChangeNameItem.Title, cmdList);
                             // oldName must be present in DeviceInfo.MacroName; otherwise FindIndex
                             // returns -1 and the indexer throws.
                             int index = DeviceInfo.MacroName.FindIndex(var =>var== oldName);
@@ -328,7 +328,7 @@ namespace MG400.小界面
                             // InitMacro reloads the macros from the config file, so the main form
                             // sees the new name.
                             _mainform.InitMacro(MainForm.m_sCurConfigFile);
-                            changname.Close();
+                            changeName.Close();
                             listMacroName.Invalidate();
                         }
                     }
@@ -390,7 +390,7 @@ namespace MG400.小界面
                 listMacroName.Enabled = false;
                 // ClearData resets EventCount and Index, so a new recording starts at event 0.
                 ClearData();
-                isDonw = true;
+                isAppend = true;
 
                 this.btnNew.Enabled = false;
                 this.btnCopy.Enabled = false;
@@ -425,7 +425,7 @@ namespace MG400.小界面
             // Resets counters, rows, the insert position and the scrollbar for a new recording.
             Index = 0;
             EventCount = 0;
-            ii = 0;
+            insertIndex = 0;
             this.cmdList.Clear();
             isTimeMoved = false;
             this.listBoxExx1.Items.Clear();
@@ -511,24 +511,24 @@ namespace MG400.小界面
                 // keyCode and statusAction must already be final at this point: the row is added
                 // first, and GetCmdKeyEntity then reads both fields to build the matching command.
                 AddListBoxExItems(1, _findHidBll._Cmd.m.vkCode, Time);
-                // With isDonw true (recording) the command is appended. With isDonw false
-                // (inserting) it goes in at position ii, and CmdNo renumbers every command and
-                // row.
-                if (isDonw)
+                // With isAppend true (recording) the command is appended. With isAppend false
+                // (inserting) it goes in at position insertIndex, and CmdNo renumbers every command
+                // and row.
+                if (isAppend)
                 {
                     cmdList.Add(GetCmdKeyEntity(keyRecord));
                 }
                 else
                 {
-                    cmdList.Insert(ii, GetCmdKeyEntity(keyRecord));
+                    cmdList.Insert(insertIndex, GetCmdKeyEntity(keyRecord));
                     CmdNo();
                 }
 
-                // Index, EventCount and ii all advance once per event. ii moves past the new
-                // entry, so consecutive inserted events stay in order.
+                // Index, EventCount and insertIndex all advance once per event. insertIndex moves
+                // past the new entry, so consecutive inserted events stay in order.
                 Index++;
                 EventCount++;
-                ii++;
+                insertIndex++;
                 // startTime marks this event, so the next event's delay is measured from here.
                 startTime = DateTime.Now;
 
@@ -563,18 +563,18 @@ namespace MG400.小界面
                 else
                     keyCode = _findHidBll._Cmd.m.vkCode;
                 AddListBoxExItems(2, _findHidBll._Cmd.m.vkCode, Time);
-                if (isDonw)
+                if (isAppend)
                 {
                     cmdList.Add(GetCmdKeyEntity(keyRecord));
                 }
                 else
                 {
-                    cmdList.Insert(ii, GetCmdKeyEntity(keyRecord));
+                    cmdList.Insert(insertIndex, GetCmdKeyEntity(keyRecord));
                     CmdNo();
                 }
                 EventCount++;
                 Index++;
-                ii++;
+                insertIndex++;
                 startTime = DateTime.Now;
                 listBoxExx1.Invalidate();
             }
@@ -660,17 +660,17 @@ namespace MG400.小界面
             // Num is the 1-based display number, so it is EventCount + 1 before EventCount is
             // incremented.
             Lbi.Num = EventCount + 1;
-            if (isDonw)
+            if (isAppend)
             {
                 listBoxExx1.Items.Add(Lbi);
                 listBoxExx1.SelectedItem = Lbi;
             }
             else
             {
-                // Insertion only happens when ii is between 0 and Count inclusive.
-                if (!(listBoxExx1.Items.Count < ii))
-                    listBoxExx1.Items.Insert(ii, Lbi);
-                listBoxExx1.SelectedIndex = ii;
+                // Insertion only happens when insertIndex is between 0 and Count inclusive.
+                if (!(listBoxExx1.Items.Count < insertIndex))
+                    listBoxExx1.Items.Insert(insertIndex, Lbi);
+                listBoxExx1.SelectedIndex = insertIndex;
             }
             // Past 11 rows, each added row moves the thumb down 2 and shrinks it by 1.
             if (listBoxExx1.Items.Count > 11)
@@ -1207,7 +1207,7 @@ namespace MG400.小界面
                 EnabledButton(false);
             }
             // Inserting without a click on a row goes below the selected row, as after a click.
-            ii = listBoxExx1.SelectedIndex + 1;
+            insertIndex = listBoxExx1.SelectedIndex + 1;
             // Loaded delays are in their stored form; events added to an empty macro are not.
             isTimeMoved = cmdList.Count > 0;
             #endregion
@@ -1679,7 +1679,7 @@ namespace MG400.小界面
                 this.btnMouse.HoverImage = Resources.宏录制_鼠标输入_1;
                 this.btnMouse.DownImage = Resources.宏录制_鼠标输入_1;
                 IsStart = true;
-                isSCORLL = true;
+                isScroll = true;
                 // Each subscription here is paired with the unsubscribe in picImage_MouseLeave,
                 // and IsStart keeps it to one at a time. Removing with a new delegate works
                 // because delegates compare by target and method.
@@ -1690,7 +1690,7 @@ namespace MG400.小界面
         }
 
         /// <summary>
-        /// Stops the mouse hook when the pointer leaves btnMouse. isSCORLL is cleared, so wheel
+        /// Stops the mouse hook when the pointer leaves btnMouse. isScroll is cleared, so wheel
         /// codes 7 and 8 are ignored until the next enter.
         /// </summary>
         private void picImage_MouseLeave(object sender, EventArgs e)
@@ -1700,7 +1700,7 @@ namespace MG400.小界面
                 this.btnMouse.HoverImage = Resources.宏录制_鼠标输入_2;
                 this.btnMouse.DownImage = Resources.宏录制_鼠标输入_2;
                 IsStart = false;
-                isSCORLL = false;
+                isScroll = false;
                 this._hook.Stop();
                 this._hook.OnMouseActivity -= new MouseEventHandler(mh_MouseClickEvent);
             }
@@ -1709,7 +1709,7 @@ namespace MG400.小界面
         /// <summary>
         /// Receives the mouse hook's events while the pointer is over btnMouse. e.Clicks carries an
         /// event code here, not a click count: Left uses 1 (down) and 2 (up), Right uses 3 and 4,
-        /// Middle uses 5 and 6, and no button uses 7 and 8, taken only while isSCORLL is set.
+        /// Middle uses 5 and 6, and no button uses 7 and 8, taken only while isScroll is set.
         /// </summary>
         public void mh_MouseClickEvent(object sender, MouseEventArgs e)
         {
@@ -1750,16 +1750,16 @@ namespace MG400.小界面
                                 lb1.Num = EventCount;
                                 lb1.ItemImage = Resources.HongDown1;
                                 lb1.Time = (int)sleeptime;
-                                if (isDonw)
+                                if (isAppend)
                                 {
                                     listBoxExx1.Items.Add(lb1);
                                     listBoxExx1.SelectedItem = lb1;
                                 }
                                 else
                                 {
-                                    if (!(listBoxExx1.Items.Count < ii))
-                                        listBoxExx1.Items.Insert(ii, lb1);
-                                    listBoxExx1.SelectedIndex = ii;
+                                    if (!(listBoxExx1.Items.Count < insertIndex))
+                                        listBoxExx1.Items.Insert(insertIndex, lb1);
+                                    listBoxExx1.SelectedIndex = insertIndex;
                                 }
                                 break;
                             case 2:
@@ -1770,16 +1770,16 @@ namespace MG400.小界面
                                 lb2.Num = EventCount;
                                 lb2.ItemImage = Resources.HongUp1;
                                 lb2.Time = (int)sleeptime;
-                                if (isDonw)
+                                if (isAppend)
                                 {
                                     listBoxExx1.Items.Add(lb2);
                                     listBoxExx1.SelectedItem = lb2;
                                 }
                                 else
                                 {
-                                    if (!(listBoxExx1.Items.Count < ii))
-                                        listBoxExx1.Items.Insert(ii, lb2);
-                                    listBoxExx1.SelectedIndex = ii;
+                                    if (!(listBoxExx1.Items.Count < insertIndex))
+                                        listBoxExx1.Items.Insert(insertIndex, lb2);
+                                    listBoxExx1.SelectedIndex = insertIndex;
                                 }
                                 break;
                         }
@@ -1793,14 +1793,14 @@ namespace MG400.小界面
                         lmvScrollBar1.MouseWheel += new MouseEventHandler(_BindControl_MouseWheel);
                         listBoxExx1.Invalidate();
                         startTime = DateTime.Now;
-                        if (isDonw)
+                        if (isAppend)
                             cmdList.Add(cmd);
                         else
                         {
-                            cmdList.Insert(ii, cmd);
+                            cmdList.Insert(insertIndex, cmd);
                             CmdNo();
                         }
-                        ii++;
+                        insertIndex++;
                         #endregion
                         break;
 
@@ -1832,16 +1832,16 @@ namespace MG400.小界面
                                 lb23.Num = EventCount;
                                 lb23.ItemImage = Resources.HongDown1;
                                 lb23.Time = (int)sleeptime2;
-                                if (isDonw)
+                                if (isAppend)
                                 {
                                     listBoxExx1.Items.Add(lb23);
                                     listBoxExx1.SelectedItem = lb23;
                                 }
                                 else
                                 {
-                                    if (!(listBoxExx1.Items.Count < ii))
-                                        listBoxExx1.Items.Insert(ii, lb23);
-                                    listBoxExx1.SelectedIndex = ii;
+                                    if (!(listBoxExx1.Items.Count < insertIndex))
+                                        listBoxExx1.Items.Insert(insertIndex, lb23);
+                                    listBoxExx1.SelectedIndex = insertIndex;
                                 }
                                 break;
                             case 6:
@@ -1853,16 +1853,16 @@ namespace MG400.小界面
                                 lb24.Num = EventCount;
                                 lb24.ItemImage = Resources.HongUp1;
                                 lb24.Time = (int)sleeptime2;
-                                if (isDonw)
+                                if (isAppend)
                                 {
                                     listBoxExx1.Items.Add(lb24);
                                     listBoxExx1.SelectedItem = lb24;
                                 }
                                 else
                                 {
-                                    if (!(listBoxExx1.Items.Count < ii))
-                                        listBoxExx1.Items.Insert(ii, lb24);
-                                    listBoxExx1.SelectedIndex = ii;
+                                    if (!(listBoxExx1.Items.Count < insertIndex))
+                                        listBoxExx1.Items.Insert(insertIndex, lb24);
+                                    listBoxExx1.SelectedIndex = insertIndex;
                                 }
                                 break;
                         }
@@ -1874,19 +1874,19 @@ namespace MG400.小界面
                         this.progressBar1.Value = EventCount;
                         listBoxExx1.Invalidate();
                         startTime = DateTime.Now;
-                        if (isDonw)
+                        if (isAppend)
                             cmdList.Add(cmd2);
                         else
                         {
-                            cmdList.Insert(ii, cmd2);
+                            cmdList.Insert(insertIndex, cmd2);
                             CmdNo();
                         }
-                        ii++;
+                        insertIndex++;
                         #endregion
                         break;
 
                     case MouseButtons.None:
-                        if (isSCORLL)
+                        if (isScroll)
                         {
                             switch (e.Clicks)
                             {
@@ -1918,16 +1918,16 @@ namespace MG400.小界面
                                     lb31.Num = EventCount;
                                     lb31.ItemImage = Resources.HongUp1;
                                     lb31.Time = (int)sleeptime3;
-                                    if (isDonw)
+                                    if (isAppend)
                                     {
                                         listBoxExx1.Items.Add(lb31);
                                         listBoxExx1.SelectedItem = lb31;
                                     }
                                     else
                                     {
-                                        if (!(listBoxExx1.Items.Count < ii))
-                                            listBoxExx1.Items.Insert(ii, lb31);
-                                        listBoxExx1.SelectedIndex = ii;
+                                        if (!(listBoxExx1.Items.Count < insertIndex))
+                                            listBoxExx1.Items.Insert(insertIndex, lb31);
+                                        listBoxExx1.SelectedIndex = insertIndex;
                                     }
                                     lmvScrollBar1.Maximum = this.listBoxExx1.Items.Count;
                                     lmvScrollBar1.ThumbHeight = (this.listBoxExx1.Height / this.listBoxExx1.ItemHeight);
@@ -1937,14 +1937,14 @@ namespace MG400.小界面
                                     this.progressBar1.Value = EventCount;
                                     listBoxExx1.Invalidate();
                                     startTime = DateTime.Now;
-                                    if (isDonw)
+                                    if (isAppend)
                                         cmdList.Add(cmd3);
                                     else
                                     {
-                                        cmdList.Insert(ii, cmd3);
+                                        cmdList.Insert(insertIndex, cmd3);
                                         CmdNo();
                                     }
-                                    ii++;
+                                    insertIndex++;
                                     break;
                                 case 8:
                                     long sleeptime4 = (DateTime.Now.Ticks - startTime.Ticks) / 10000;
@@ -1970,16 +1970,16 @@ namespace MG400.小界面
                                     lb41.Num = EventCount;
                                     lb41.ItemImage = Resources.HongDown1;
                                     lb41.Time = (int)sleeptime4;
-                                    if (isDonw)
+                                    if (isAppend)
                                     {
                                         listBoxExx1.Items.Add(lb41);
                                         listBoxExx1.SelectedItem = lb41;
                                     }
                                     else
                                     {
-                                        if (!(listBoxExx1.Items.Count < ii))
-                                            listBoxExx1.Items.Insert(ii, lb41);
-                                        listBoxExx1.SelectedIndex = ii;
+                                        if (!(listBoxExx1.Items.Count < insertIndex))
+                                            listBoxExx1.Items.Insert(insertIndex, lb41);
+                                        listBoxExx1.SelectedIndex = insertIndex;
                                     }
                                     lmvScrollBar1.Maximum = this.listBoxExx1.Items.Count;
                                     lmvScrollBar1.ThumbHeight = (this.listBoxExx1.Height / this.listBoxExx1.ItemHeight);
@@ -1989,14 +1989,14 @@ namespace MG400.小界面
                                     this.progressBar1.Value = EventCount;
                                     listBoxExx1.Invalidate();
                                     startTime = DateTime.Now;
-                                    if (isDonw)
+                                    if (isAppend)
                                         cmdList.Add(cmd4);
                                     else
                                     {
-                                        cmdList.Insert(ii, cmd4);
+                                        cmdList.Insert(insertIndex, cmd4);
                                         CmdNo();
                                     }
-                                    ii++;
+                                    insertIndex++;
                                     break;
                             }
                         }
@@ -2029,16 +2029,16 @@ namespace MG400.小界面
                                 lb51.Num = EventCount;
                                 lb51.ItemImage = Resources.HongDown1;
                                 lb51.Time = (int)sleeptime5;
-                                if (isDonw)
+                                if (isAppend)
                                 {
                                     listBoxExx1.Items.Add(lb51);
                                     listBoxExx1.SelectedItem = lb51;
                                 }
                                 else
                                 {
-                                    if (!(listBoxExx1.Items.Count < ii))
-                                        listBoxExx1.Items.Insert(ii, lb51);
-                                    listBoxExx1.SelectedIndex = ii;
+                                    if (!(listBoxExx1.Items.Count < insertIndex))
+                                        listBoxExx1.Items.Insert(insertIndex, lb51);
+                                    listBoxExx1.SelectedIndex = insertIndex;
                                 }
                                 break;
                             case 4:
@@ -2050,16 +2050,16 @@ namespace MG400.小界面
                                 lb52.Num = EventCount;
                                 lb52.ItemImage = Resources.HongUp1;
                                 lb52.Time = (int)sleeptime5;
-                                if (isDonw)
+                                if (isAppend)
                                 {
                                     listBoxExx1.Items.Add(lb52);
                                     listBoxExx1.SelectedItem = lb52;
                                 }
                                 else
                                 {
-                                    if (!(listBoxExx1.Items.Count < ii))
-                                        listBoxExx1.Items.Insert(ii, lb52);
-                                    listBoxExx1.SelectedIndex = ii;
+                                    if (!(listBoxExx1.Items.Count < insertIndex))
+                                        listBoxExx1.Items.Insert(insertIndex, lb52);
+                                    listBoxExx1.SelectedIndex = insertIndex;
                                 }
                                 break;
                         }
@@ -2072,14 +2072,14 @@ namespace MG400.小界面
                         this.progressBar1.Value = EventCount;
                         listBoxExx1.Invalidate();
                         startTime = DateTime.Now;
-                        if (isDonw)
+                        if (isAppend)
                             cmdList.Add(cmd5);
                         else
                         {
-                            cmdList.Insert(ii, cmd5);
+                            cmdList.Insert(insertIndex, cmd5);
                             CmdNo();
                         }
-                        ii++;
+                        insertIndex++;
                         #endregion
                         break;
                 }
@@ -2183,9 +2183,9 @@ namespace MG400.小界面
         {
             if (this.listMacroName.Items.Count > 0)
             {
-                // isDonw false switches the hook to insert mode at ii. The existing commands are
-                // kept, and EventCount continues from its current value.
-                isDonw = false;
+                // isAppend false switches the hook to insert mode at insertIndex. The existing
+                // commands are kept, and EventCount continues from its current value.
+                isAppend = false;
                 isMacroMouse = true;
                 EnabledButton(false);
                 _findHidBll.UnHook();
@@ -2245,10 +2245,10 @@ namespace MG400.小界面
             {
                 ListBoxItem Lbi = listBoxExx1.SelectedItem as ListBoxItem;
 
-                // Num is 1-based, so ii becomes the position just after the clicked row. For
-                // example, clicking row Num 3 (index 2) sets ii to 3, and inserted events go
-                // directly below that row.
-                ii = Lbi.Num;
+                // Num is 1-based, so insertIndex becomes the position just after the clicked row.
+                // For example, clicking row Num 3 (index 2) sets insertIndex to 3, and inserted
+                // events go directly below that row.
+                insertIndex = Lbi.Num;
                 EnabledButton(true);
             }
         }
@@ -2413,7 +2413,7 @@ namespace MG400.小界面
                 if (this.listMacroName.Items.Count > 0)
                 {
                     // Same as imageButton1_MouseDown. This handler is wired to btnInser.
-                    isDonw = false;
+                    isAppend = false;
                     isMacroMouse = true;
                     EnabledButton(false);
                     _findHidBll.UnHook();
@@ -2432,7 +2432,7 @@ namespace MG400.小界面
                     // Same start-recording steps as imageButton2_Click. This handler is wired to
                     // btnSt; at least one macro must exist.
                     ClearData();
-                    isDonw = true;
+                    isAppend = true;
 
                     this.btnNew.Enabled = false;
                     this.btnCopy.Enabled = false;

@@ -144,9 +144,9 @@ namespace MG400.小界面
                     // The new digit is not yet in the box, so the check reads the text as it will
                     // be with it, and a count above 65500 becomes 65500 without the digit.
                     string text = e.Handled || e.KeyChar == '\b' ? textBox1.Text : textBox1.Text.Remove(textBox1.SelectionStart, textBox1.SelectionLength).Insert(textBox1.SelectionStart, e.KeyChar.ToString());
-                    int min = Convert.ToInt32(text);
+                    int count = Convert.ToInt32(text);
 
-                    if (min > 65500)
+                    if (count > 65500)
                     {
                         e.Handled = true;
                         textBox1.Text = "65500";
