@@ -28,7 +28,7 @@ namespace MG400
     //--------------------------------------------------------------------------
     public interface IBootloader
     {
-        int UpdateFirmware(string filePath, string devocePath);
+        int UpdateFirmware(string filePath, string devicePath);
         event UpdatingStatusHandler OnStatusChange;
         event UpdatingPacketsHandler OnSendPacket;
     }

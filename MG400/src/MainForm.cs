@@ -69,7 +69,7 @@ namespace MG400
             DeviceInfo._LANGUAGE = CurrentLanList[0];
             DeviceInfo._fontname = CurrentLanList[1];
             DeviceInfo._FontSize = float.Parse(CurrentLanList[2], CultureInfo.InvariantCulture);
-            SetLanage();
+            SetLanguage();
             InitMacro(m_sCurConfigFile);
             settool();
 
@@ -92,7 +92,7 @@ namespace MG400
             }
         }
 
-        public void SetLanage()
+        public void SetLanguage()
         {
             this.Font = new Font(DeviceInfo._fontname, DeviceInfo._FontSize, FontStyle.Bold);
             labState.Text = CurrentLanList[139];

@@ -49,10 +49,10 @@ namespace MG400.Tests
             MyXML.OutMacro(file, "Run", new ArrayList { Cmd(0, 7, 1, 40), Cmd(1, 7, 0, 15) });
             CmdHookWholeEntity back = MyXML.InMacro(file);
             Assert.Equal(new[] { "0 7 1 40", "1 7 0 15" }, back.hookWho.Select(c => c.cmdIndex + " " + c.cmdKeyCode + " " + c.cmdEvent + " " + c.cmdSleep));
-            Assert.False(MyXML.isXMl(file, "//MyHooks"));
-            Assert.True(MyXML.isXMl(config, "//MyHooks"));
+            Assert.False(MyXML.IsXml(file, "//MyHooks"));
+            Assert.True(MyXML.IsXml(config, "//MyHooks"));
             File.WriteAllText(file, "not xml");
-            Assert.False(MyXML.isXMl(file, "//MyHooks"));
+            Assert.False(MyXML.IsXml(file, "//MyHooks"));
         }
 
         [Fact]
@@ -99,27 +99,27 @@ namespace MG400.Tests
         {
             protocol p = new protocol { G_Number = 3, Mode = 1, CommonSum = 300 };
             byte[] total = Enumerable.Repeat((byte)0xEE, 8).ToArray();
-            p.GetProtocl("TotalDowm", total);
+            p.GetProtocol("TotalDowm", total);
             Assert.Equal(new byte[] { 0, 6, 18, 3, 1, 0x01, 0x2C, 0xEE }, total);
 
             byte[] check = Enumerable.Repeat((byte)0xEE, 8).ToArray();
-            p.GetProtocl("AutoCheck", check);
+            p.GetProtocol("AutoCheck", check);
             Assert.Equal(new byte[] { 0, 6, 15, 2, 0xEE, 0xEE, 0xEE, 0xEE }, check);
 
             byte[] mouse = new byte[8];
             p.MouseIndex = 5;
-            p.GetProtocl("MouseToHook", mouse);
+            p.GetProtocol("MouseToHook", mouse);
             Assert.Equal(new byte[] { 6, 0xCC, 1, 0, 5, 0, 0, 0 }, mouse);
 
             p.G_Number = 256;
             byte[] end = new byte[8];
-            p.GetProtocl("EndCmd", end);
+            p.GetProtocol("EndCmd", end);
             Assert.Equal(255, end[3]);
-            p.GetProtocl("DowmCmd", end);
+            p.GetProtocol("DowmCmd", end);
             Assert.Equal(0, end[3]);
 
             byte[] unknown = Enumerable.Repeat((byte)0xEE, 8).ToArray();
-            p.GetProtocl("totaldowm", unknown);
+            p.GetProtocol("totaldowm", unknown);
             Assert.All(unknown, b => Assert.Equal(0xEE, b));
         }
 

@@ -4,7 +4,7 @@ namespace Common
     {
 
 
-       public byte KeyBoradIndex;
+       public byte KeyBoardIndex;
 
        public int KeyBoardCode;
        public byte KeyBoardKey;

@@ -193,7 +193,7 @@ namespace Common
                 pe.Graphics.DrawImage(((Common.ListBoxItem)this.Items[Index]).ItemImage, 68, rec.Y, 17, rec.Height-3);
         }
 
-        private void DrawDisbledItems(PaintEventArgs pe, int Index)
+        private void DrawDisabledItems(PaintEventArgs pe, int Index)
         {
             return;
         }

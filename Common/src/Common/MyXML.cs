@@ -159,7 +159,7 @@ namespace Common
         /// <summary>
         /// True when the file is XML and holds a node at the XPath.
         /// </summary>
-        public static bool isXMl(string path, string xpath)
+        public static bool IsXml(string path, string xpath)
         {
             try
             {

@@ -14,7 +14,7 @@ namespace Common
 
         private const int hook_Reply = 18;
 
-        private const int KeyBardMode = 19;
+        private const int KeyBoardMode = 19;
 
         private const int AutoCheck = 15;
 
@@ -28,7 +28,7 @@ namespace Common
         /// Fills byteOut in place for the named command. Only the listed indices are written; the
         /// rest keep what was already there. An unknown or differently cased tag writes nothing.
         /// </summary>
-        public void GetProtocl(String tag, byte[] byteOut)
+        public void GetProtocol(String tag, byte[] byteOut)
         {
             switch (tag)
             {
@@ -79,7 +79,7 @@ namespace Common
                 case "SetMode":
                     byteOut[0] = 0;
                     byteOut[1] = 6;
-                    byteOut[2] = KeyBardMode;
+                    byteOut[2] = KeyBoardMode;
                     byteOut[3] = (byte)SetType;
                     byteOut[4] = (byte)Mode;
                     byteOut[5] = 0;

@@ -122,7 +122,7 @@ namespace MG400.小界面
             mycomled2.SelectedIndex = 0;
             // This must run before the selections below. Clearing and refilling the item lists
             // drops any selection made earlier.
-            SetLanage();
+            SetLanguage();
             if (!DeviceInfo._HID.endthread)
             {
                 if (DeviceInfo._HID.myLight.Count >= 3)
@@ -209,7 +209,7 @@ namespace MG400.小界面
         /// <summary>
         /// 界面转换
         /// </summary>
-        public void SetLanage()
+        public void SetLanguage()
         {
             try
             {

@@ -173,7 +173,7 @@ namespace MG400.小界面
             this.myComboBoxtime.DropDownHeight = 140;
             this._hook = new Common.Class.Hook();
 
-            SetLanage();
+            SetLanguage();
             AddComboxItem();
             try
             {
@@ -197,7 +197,7 @@ namespace MG400.小界面
         /// <summary>
         /// Fills all texts from the language list by fixed index and applies the configured font.
         /// </summary>
-        public void SetLanage()
+        public void SetLanguage()
         {
             this.labTitle.Text = MainForm.CurrentLanList[108];
             this.btnInser.Text = MainForm.CurrentLanList[158];//插入
@@ -1380,7 +1380,7 @@ namespace MG400.小界面
                     path = FileP.FileName;
                     FileNameWithoutExtension = Path.GetFileNameWithoutExtension(path);
                     bool isTitle = false;
-                    if (MyXML.isXMl(path, "//MyHooks") == false)
+                    if (MyXML.IsXml(path, "//MyHooks") == false)
                     {
                         foreach (ListBoxItem item in this.listMacroName.Items)
                         {

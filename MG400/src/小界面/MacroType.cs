@@ -63,7 +63,7 @@ namespace MG400.小界面
             textBox1.BringToFront();
             textBox1.Text = Time.ToString();
             txtTime.Text = Time.ToString();
-            this.SetLanage();
+            this.SetLanguage();
             // A Type outside 0 to 3 checks no radio button, and OK then keeps the constructor's
             // Type.
             switch (Type)
@@ -85,7 +85,7 @@ namespace MG400.小界面
         /// <summary>
         /// 更新界面语言显示
         /// </summary>
-        public void SetLanage()
+        public void SetLanguage()
         {
             // Any failure here is swallowed, so controls not yet reached keep their designer text
             // and fonts.

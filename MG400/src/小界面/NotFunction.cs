@@ -66,10 +66,10 @@ namespace MG400
 
             private void NotFunction_Load(object sender, EventArgs e)
             {
-                SetLanage();
+                SetLanguage();
             }
 
-            public void SetLanage()
+            public void SetLanguage()
             {
                 // Texts are set before fonts. A missing language entry leaves everything
                 // unchanged. A font failure, such as _FontSize still 0, keeps the new texts with

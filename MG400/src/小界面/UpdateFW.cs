@@ -314,7 +314,7 @@ namespace MG400.小界面
         {
             try
             {
-                SetUpDateMode();
+                SetUpdateMode();
             }
             catch (Exception)
             {
@@ -342,7 +342,7 @@ namespace MG400.小界面
         /// Sends the 8-byte report that asks the mouse to enter bootloader mode, then hands over to
         /// the search.
         /// </summary>
-        public void SetUpDateMode()
+        public void SetUpdateMode()
         {
             byte[] buf = new byte[8];
             buf[0] = 4;
@@ -353,14 +353,14 @@ namespace MG400.小界面
             Debug.WriteLine("进入BootLoader模式");
             // The bootloader search starts only after this 20000 ms wait.
             Thread.Sleep(20000);
-            BooderLoadMode();
+            BootLoaderMode();
         }
 
         public delegate void UpdateIcon();
         public UpdateIcon UpdateIconDelegate;
 
 
-        public void BooderLoadMode()
+        public void BootLoaderMode()
         {
             bool IsUpdate = false;
 
@@ -399,11 +399,11 @@ namespace MG400.小界面
             if (IsUpdate)
             {
                 Invoke(new UpdateIcon(() => labCount.Visible = true));
-                // UpDateProgreessBarCount sets HexPro.Maximum, which UpDateProgreessBarIndex
+                // UpdateProgressBarCount sets HexPro.Maximum, which UpdateProgressBarIndex
                 // divides by. Both are attached before UpdateFirmware runs.
-                Bootloader.HexDataCheckSum += UpDateProgreessBarCount;
+                Bootloader.HexDataCheckSum += UpdateProgressBarCount;
 
-                Bootloader.UpdateUIDelegate += UpDateProgreessBarIndex;
+                Bootloader.UpdateUIDelegate += UpdateProgressBarIndex;
                 int ret = Bootloader.UpdateFirmware(fName, devicePath);
                 if (ret != 0)
                 {
@@ -420,13 +420,13 @@ namespace MG400.小界面
 
         }
 
-        public void UpDateProgreessBarCount(int Count)
+        public void UpdateProgressBarCount(int Count)
         {
             // A closed dialog shows nothing, and the write goes on.
             if (IsDisposed) return;
             if (InvokeRequired)
             {
-                Invoke(new UpdateProgressHandler(UpDateProgreessBarCount), Count);
+                Invoke(new UpdateProgressHandler(UpdateProgressBarCount), Count);
                 return;
             }
 
@@ -446,13 +446,13 @@ namespace MG400.小界面
         /// Index is added to Value, so it is a step size, not a position. For example, with Maximum
         /// 200 and Value 50, 100/200 = 0.5 and 50 * 0.5 gives "25%".
         /// </summary>
-        public void UpDateProgreessBarIndex(int Index)
+        public void UpdateProgressBarIndex(int Index)
         {
             // A closed dialog shows nothing, and the write goes on.
             if (IsDisposed) return;
             if (InvokeRequired)
             {
-                Invoke(new UpdateProgressHandler(UpDateProgreessBarIndex), Index);
+                Invoke(new UpdateProgressHandler(UpdateProgressBarIndex), Index);
                 return;
             }
 
