@@ -32,7 +32,7 @@ namespace ElreNor
         public Bitmap BtnLightStateBgImg = Common.Resource1.BtnComboBoxLight;
         readonly GraphicsPath _path = new GraphicsPath();//正规化路径
 
-        bool _mBIsFirstSetReion = true;
+        bool _mBIsFirstSetRegion = true;
         /**
          *  +    SetStyle(ControlStyles.OptimizedDoubleBuffer, true);重绘控制项时对控制项加双重缓冲，可减轻闪烁问题。
          *  +    SetStyle(ControlStyles.UserPaint, true);控制项会自行绘制自己 (在内部) 而不是由作业系统绘制。若未设定这个样式，控制项即会通知作业系统它必须自行绘制。
@@ -111,15 +111,15 @@ namespace ElreNor
 
         protected override void OnInvalidated(InvalidateEventArgs e)
         {
-            SetReion();
+            SetRegion();
             base.OnInvalidated(e);
         }
 
-        public void SetReion()
+        public void SetRegion()
         {
             // The flag lets _path be built only on the first call. Later size changes rebuild
             // _ptArray in OnSizeChanged, but _path keeps its first shape.
-            if (_mBIsFirstSetReion)
+            if (_mBIsFirstSetRegion)
             {
 
                 float btnWidth = this.Width;
@@ -147,7 +147,7 @@ namespace ElreNor
                                    new Point((int)(0* _widthScale),(int)( 72* _heightScale))
                                };
                 _path.AddPolygon(_ptArray);
-                _mBIsFirstSetReion = false;
+                _mBIsFirstSetRegion = false;
             }
 
         }
@@ -289,9 +289,7 @@ namespace ElreNor
                         itemBounds.Width += 1;
                     }
                     Rectangle layoutRectangle = new Rectangle(itemBounds.X - 23, itemBounds.Y, itemBounds.Width + 15, itemBounds.Height);
-                    StringFormat myStringFormat = new StringFormat();
                     e.Graphics.DrawString(text, Font, mySolidBrush, layoutRectangle, strTemp);
-                    myStringFormat.Dispose();
                 }
                 else
                 {
